@@ -1,0 +1,16 @@
+using System.Globalization;
+
+namespace FlowSizeTool
+{
+    public class ResourceCulture
+    {
+
+        public static int LCID
+        {
+            get { return FlowSizeTool.Properties.Resources.Culture.LCID; }
+            // Unsupported identifiers throw CultureNotFoundException; later resource lookups use
+            // this culture.
+            set { FlowSizeTool.Properties.Resources.Culture = new CultureInfo(value); }
+        }
+    }
+}
