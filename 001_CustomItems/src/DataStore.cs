@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.IO.Compression;
-using CustomControls;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Drawing;

@@ -818,7 +818,7 @@ namespace CustomItems
             {
                 // encode the text as HTML
                 return ContractFormatting(_before) +
-                    HtmlAgilityPack.HtmlDocument.HtmlEncode(ob.ToString(), true) +
+                    HtmlAgilityPack.HtmlDocument.HtmlEncode(ob.ToString()) +
                     ContractFormatting(_after); // appending
             }
             else if (String.Compare(fmt, "HTMLfragment", StringComparison.OrdinalIgnoreCase) == 0)

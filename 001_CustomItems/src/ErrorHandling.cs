@@ -7,6 +7,11 @@ namespace CustomItems
 {
     public class ErrorHandling
     {
+        public static string ErrorReporter(string msg)
+        {
+            return ErrorReporter(msg, null);
+        }
+
         public static string ErrorReporter(string msg, Exception ex)
         {
             StringBuilder builder = new StringBuilder();

@@ -46,7 +46,7 @@ namespace CustomItems
             RecurseNodes(ds, xd.DocumentNode.ChildNodes);
 
             sb.Length = 0;
-            xd.Save(sb);
+            xd.Save(new System.IO.StringWriter(sb));
 
             string htmlStr = ReplaceStringInsenstive(sb.ToString(), "<" + FLOWMETER + ">", String.Empty); 
             htmlStr = ReplaceStringInsenstive(htmlStr, "</" + FLOWMETER + ">", String.Empty);
@@ -61,7 +61,7 @@ namespace CustomItems
             RecurseNodes(null, xd.DocumentNode.ChildNodes);
 
             sb.Length = 0;
-            xd.Save(sb);
+            xd.Save(new System.IO.StringWriter(sb));
 
             string htmlStr = ReplaceStringInsenstive(sb.ToString(), "<" + FLOWMETER + ">", String.Empty);
             htmlStr = ReplaceStringInsenstive(htmlStr, "</" + FLOWMETER + ">", String.Empty);
