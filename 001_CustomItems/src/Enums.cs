@@ -74,7 +74,25 @@ namespace CustomItems
         //
         // Creator
         HTMLResults = 20,
-        Letterhead = 21
+        Letterhead = 21,
+        NotSet = Empty,
+        None = Empty,
+        Other_Editable = OtherEditable,
+        Other_NoEdit = OtherNoEdit,
+        Other = OtherNoEdit,
+        HTMLResult = HTMLResults,
+        ProbeQuote = Quote,
+        ProbeSpecification = SpecificationDetails,
+        CommercialInformation = 12,
+        ConfigurationInformation = 13,
+        ExhibitA = 14,
+        ExhibitB = 15,
+        CertificateOfConformance = 16,
+        Email = 17,
+        // Templates below this group are listed as documents to make
+        Template = 19,
+        BasicHeaderFooter = 22,
+        All = -1
     }
 
     public enum DocumentTargetType
@@ -93,10 +111,16 @@ namespace CustomItems
        Water=1,
        SteamVapour=2,
        Error=16,
-       OutOfRangePressTooLow=1,
-       OutOfRangePressTooHigh=2,
+       OutOfRangePressTooLow=32,
+       OutOfRangePressTooHigh=64,
        OutOfRangeTempTooLow=4,
        OutOfRangeTempTooHigh=8,
+       None=Empty,
+       Steam=SteamVapour,
+       PressTooLow=OutOfRangePressTooLow,
+       PressTooHigh=OutOfRangePressTooHigh,
+       TempTooLow=OutOfRangeTempTooLow,
+       TempTooHigh=OutOfRangeTempTooHigh,
     }
 
     public enum FilePropertiesUpdatedLastType
@@ -114,6 +138,10 @@ namespace CustomItems
         /// Document state is updated
         /// </summary>
         Documents = 3,
+        ProbePart = Part,
+        Customer = CustomerData,
+        DocBuilder = Documents,
+        Both = 4,
     }
     public enum NumberRoundingType
     {
@@ -135,7 +163,28 @@ namespace CustomItems
         Noise=51,
         Reynolds=52,
         Integer=100,
-        Double=101
+        Double=101,
+        DynamicPressure=DP,
+        FlowRate=Flow,
+        MassFlow=Mass,
+        Z=ZFactor,
+        PercentDisp=Percentage,
+        MoneyDisp=Money,
+        Fraction=14,
+        Index=15,
+        PercentOpenClosedInterval=16,
+        SignificantFigures=102,
+        DispData=103,
+        L10_10_Out1=104,
+        TwoDecimalPlaces=105,
+        FourDecimalPlaces=106,
+        RatioChartDP=107,
+        eRoundTwosigFigs=202,
+        eRoundThreesigFigs=203,
+        eRoundFoursigFigs=204,
+        eRoundFivesigFigs=205,
+        eRoundSevensigFigs=207,
+        eRoundNineDecimal=209
     }
     public enum SystemItems
     {
@@ -149,6 +198,10 @@ namespace CustomItems
         UserEmailAddress = 7,
         ApplicationVersion = 8,
         ConfigDataVersionDate = 9,
+        UserName = UserDisplayName,
+        UserFaxNumber = UserFAXNumber,
+        Version = ApplicationVersion,
+        LMD = ConfigDataVersionDate,
     }
     public enum Languages
     {
@@ -175,7 +228,13 @@ namespace CustomItems
       /// <summary>
       /// Russian View
       /// </summary>
-      Russian = 1049
+      Russian = 1049,
+      English = EnglishUK,
+      English_UnitedKingdom = EnglishUK,
+      /// <summary>
+      /// English (South Africa) View
+      /// </summary>
+      EnglishSA = 7177
     }
     /// <summary>
     /// HTML Resutls Templates
@@ -189,7 +248,12 @@ namespace CustomItems
         ResultsBlank = 4,
         ResultsCopy = 5,     
         WizardResults = 11,
-        Stages = 51
+        Stages = 51,
+        NoResult = 6,
+        SummaryWithModel = 7,
+        SummaryWithModelAndWarnings = 8,
+        FullResults = 9,
+        FullDetail = 10
     }
 
     public enum SupportedFluidCategory
@@ -197,7 +261,17 @@ namespace CustomItems
         Empty = 0,
         Liquids = 1,
         Gases = 2,
-        Mass = 3
+        Mass = 3,
+        Undefined = Empty,
+        Normal = Empty,
+        Liquid = Liquids,
+        LIQUID = Liquids,
+        FluidLiquid = Liquids,
+        Gas = Gases,
+        GAS = Gases,
+        FluidGas = Gases,
+        MASS = Mass,
+        Steam = Mass
     }
     public enum QuickHelpItem
     {
@@ -230,6 +304,19 @@ namespace CustomItems
         DrainVent = 25,
         SupportDiameter = 26,
         PipeDesignPressure=27,
-        ReynoldsNumber = 28
+        ReynoldsNumber = 28,
+        CheckListTab = CheckList,
+        CustomerDataTab = CustomerData,
+        MeterMaxFlow = FlowRates,
+        FluidDensity = Density,
+        FluidPressure = Pressure,
+        FluidTemperature = Temperature,
+        FluidZFactor = ZFactor,
+        FluidViscosity = Viscosity,
+        ModelSpecificDimensions = DimensionsSpecificToModel,
+        PipeDiameterOrHeight = Dimensions,
+        ProbeKFactor = KFactor,
+        ProbeQuantity = Quantity,
+        ResultsUnitAndFormat = ResultsUnits
     }
 }

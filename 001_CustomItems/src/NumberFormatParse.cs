@@ -328,6 +328,14 @@ namespace CustomItems
         }
 
         /// <summary>
+        /// Rounds to the default precision, the one that a type without its own setting gets.
+        /// </summary>
+        public static double RoundNumeric(double value)
+        {
+            return RoundNumeric(value, NumberRoundingType.Empty);
+        }
+
+        /// <summary>
         /// 保留指定位数的有效数字
         /// </summary>
         public static double RoundNumeric(double value, int digits)
@@ -394,5 +402,31 @@ namespace CustomItems
         }
 
         public delegate int GetRoundingDigitsDelegate(NumberRoundingType nrt);
+    }
+
+    /// <summary>
+    /// The NumberFormatParse helpers called on the number itself.
+    /// </summary>
+    public static class NumberFormatParseExtensions
+    {
+        public static string FormatNumeric(this double val, NumberRoundingType nrt)
+        {
+            return NumberFormatParse.FormatNumeric(val, nrt);
+        }
+
+        public static string FormatNumeric(this double? val, NumberRoundingType nrt)
+        {
+            return NumberFormatParse.FormatNumeric(val, nrt);
+        }
+
+        public static double RoundNumeric(this double value, NumberRoundingType nrt)
+        {
+            return NumberFormatParse.RoundNumeric(value, nrt);
+        }
+
+        public static bool Equal(this double d1, double d2)
+        {
+            return NumberFormatParse.Equal(d1, d2);
+        }
     }
 }

@@ -373,7 +373,7 @@ namespace FlowSizeTool
         private void Money_Parse(object sender, ConvertEventArgs e)
         {
             // Money is parsed with a lower bound of zero, so negative amounts are rejected.
-            e.Value = NumberFormatParse.ParseNumeric(e.Value, 0, NumberRoundingType.Money);
+            e.Value = NumberFormatParse.ParseNumeric(e.Value, 0m, NumberRoundingType.Money);
         }
 
         private void Money_Format(object sender, ConvertEventArgs e)
@@ -385,7 +385,7 @@ namespace FlowSizeTool
         {
             // Percentages are held as fractions from 0 to 1, so 0.25 in the row stands for 25
             // percent.
-            e.Value = NumberFormatParse.ParseNumeric(e.Value, 0, 1, NumberRoundingType.Percentage);
+            e.Value = NumberFormatParse.ParseNumeric(e.Value, 0d, 1d, NumberRoundingType.Percentage);
         }
 
         private void Percentage_Format(object sender, ConvertEventArgs e)
