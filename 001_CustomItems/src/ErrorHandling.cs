@@ -40,10 +40,9 @@ namespace CustomItems
                 ex = ex.InnerException;
             }
 
-            // GetEntryAssembly returns null when there is no managed entry point, which would make
-            // this line throw.
+            // Without a managed entry point (a test host) the library's own version is shown.
             builder.AppendFormat("App Version {0}",
-                Assembly.GetEntryAssembly().GetName().Version.ToString());
+                (Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly()).GetName().Version.ToString());
             builder.Append(Environment.NewLine);
             builder.AppendFormat("CLR {0}",
                 Environment.Version.ToString());

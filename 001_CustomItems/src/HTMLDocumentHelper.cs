@@ -72,7 +72,7 @@ namespace CustomItems
         private void RecurseNodes(DataSet ds, HtmlNodeCollection hnc)
         {
             // change all INPROBE's with real information from user choices
-            foreach (HtmlNode nd in hnc)
+            foreach (HtmlNode nd in new System.Collections.Generic.List<HtmlNode>(hnc))
             {
                 if (String.Compare(nd.Name, FLOWMETER, StringComparison.OrdinalIgnoreCase) == 0)
                 {

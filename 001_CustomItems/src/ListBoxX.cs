@@ -482,7 +482,7 @@ namespace CustomItems
             if (_dcValueMember == null) // no valuemember
                 return false;
 
-            if (dr[_dcValueMember] == this.SelectedValue)
+            if (object.Equals(dr[_dcValueMember], this.SelectedValue))
             {
                 return true;
             }
@@ -1232,7 +1232,7 @@ namespace CustomItems
                 if (_bMultiselect) // dont allow for setting singular value in this case
                     return;
 
-                if (_SelectedValue == value)
+                if (object.Equals(_SelectedValue, value))
                     return;
 
                 // null and DBNull are treated as the same "no selection".

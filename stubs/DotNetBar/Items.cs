@@ -37,7 +37,7 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public class BaseItem : Component
+    public class BaseItem
     {
         protected internal Rectangle m_Rect;
         protected internal BaseItem m_Parent;
