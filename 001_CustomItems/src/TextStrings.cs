@@ -53,6 +53,22 @@ namespace CustomItems
         }
 
         /// <summary>
+        /// Sets the column of each row that has a TextString key to the key's text in the
+        /// language, where the strings hold one.
+        /// </summary>
+        public void TranslateColumn(DataTable table, string column, Languages lang)
+        {
+            foreach (DataRow row in table.Rows)
+            {
+                if (row.RowState == DataRowState.Deleted || row.IsNull("TextString"))
+                    continue;
+                string text = GetStringForLanguage((Guid)row["TextString"], lang.ToString());
+                if (!string.IsNullOrEmpty(text))
+                    row[column] = text;
+            }
+        }
+
+        /// <summary>
         /// The language of the LCID, else the language that shares its neutral culture, else English (UK).
         /// </summary>
         public static Languages GetLanguagueFromLCID(int LCID)

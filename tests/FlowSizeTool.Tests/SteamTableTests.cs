@@ -1,6 +1,3 @@
-using System;
-using System.Data;
-using System.IO;
 using CustomItems;
 using Xunit;
 
@@ -8,27 +5,11 @@ namespace FlowSizeTool.Tests
 {
     public class SteamTableTests
     {
-        // Loaded as the program loads the WaterSteam document, from the repo's data file.
-        private static SteamTable Load()
-        {
-            DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "FlowSizeTool.sln")))
-                dir = dir.Parent;
-            SteamTable st = new SteamTable();
-            using (MemoryStream ms = new MemoryStream(File.ReadAllBytes(Path.Combine(dir.FullName, "004_FlowSizeTool", "data", "WaterSteam.xml"))))
-            {
-                st.Clear();
-                st.ReadXml(ms, XmlReadMode.IgnoreSchema);
-                st.AcceptChanges();
-            }
-            return st;
-        }
-
         [Fact]
         public void LiquidDensityIsWater()
         {
             WaterSteamChoice choice = WaterSteamChoice.None;
-            double? den = Load().GetDensity(1, 20, ref choice);
+            double? den = TestData.Load<SteamTable>("WaterSteam").GetDensity(1, 20, ref choice);
             Assert.Equal(WaterSteamChoice.Water, choice);
             Assert.InRange(den.Value, 998.1, 998.3);
         }
@@ -37,7 +18,7 @@ namespace FlowSizeTool.Tests
         public void VapourDensityIsSteam()
         {
             WaterSteamChoice choice = WaterSteamChoice.None;
-            double? den = Load().GetDensity(10, 250, ref choice);
+            double? den = TestData.Load<SteamTable>("WaterSteam").GetDensity(10, 250, ref choice);
             Assert.Equal(WaterSteamChoice.Steam, choice);
             Assert.InRange(den.Value, 4.25, 4.35);
         }
@@ -46,14 +27,14 @@ namespace FlowSizeTool.Tests
         public void OutOfRangeIsErrorWithItsFlag()
         {
             WaterSteamChoice choice = WaterSteamChoice.None;
-            Assert.Null(Load().GetDensity(400, 100, ref choice));
+            Assert.Null(TestData.Load<SteamTable>("WaterSteam").GetDensity(400, 100, ref choice));
             Assert.Equal(WaterSteamChoice.Error | WaterSteamChoice.PressTooHigh, choice);
         }
 
         [Fact]
         public void SaturationTemperatureAndPressureRoundTrip()
         {
-            SteamTable st = Load();
+            SteamTable st = TestData.Load<SteamTable>("WaterSteam");
             WaterSteamChoice choice = WaterSteamChoice.None;
             double? t = st.SaturationTemperature(10, ref choice);
             Assert.Equal(WaterSteamChoice.Water | WaterSteamChoice.Steam, choice);
