@@ -319,4 +319,15 @@ namespace CustomItems
         ProbeQuantity = Quantity,
         ResultsUnitAndFormat = ResultsUnits
     }
+    /// <summary>
+    /// Accessory groups by the AccessoryData Group column, one bit each as in FlowMeter.AccessoryGroupNumber.
+    /// </summary>
+    public enum GroupingRank
+    {
+        Orientation = 1,
+        Thread = 2,
+        HeadsLength = 4,
+        FittingsInPipe = 8,
+        Gauges = 0x80
+    }
 }

@@ -57,6 +57,36 @@ namespace DevComponents.DotNetBar.Controls
         public ElementStyle BackgroundStyle { get; private set; }
         public Control DropDownControl { get; set; }
         public string WatermarkText { get; set; }
+        public Color FocusHighlightColor { get; set; }
+
+        public AutoCompleteMode AutoCompleteMode
+        {
+            get { return _TextBox.AutoCompleteMode; }
+            set { _TextBox.AutoCompleteMode = value; }
+        }
+
+        public AutoCompleteSource AutoCompleteSource
+        {
+            get { return _TextBox.AutoCompleteSource; }
+            set { _TextBox.AutoCompleteSource = value; }
+        }
+
+        public CharacterCasing CharacterCasing
+        {
+            get { return _TextBox.CharacterCasing; }
+            set { _TextBox.CharacterCasing = value; }
+        }
+
+        public HorizontalAlignment TextAlign
+        {
+            get { return _TextBox.TextAlign; }
+            set { _TextBox.TextAlign = value; }
+        }
+
+        public bool ReadOnly
+        {
+            get { return _TextBox.ReadOnly; }
+        }
 
         public override string Text
         {
@@ -76,6 +106,19 @@ namespace DevComponents.DotNetBar.Controls
 
         public event EventHandler PopupShowing;
         public event EventHandler PopupClose;
+
+        protected override void OnEnter(EventArgs e)
+        {
+            if (!FocusHighlightColor.IsEmpty)
+                _TextBox.BackColor = FocusHighlightColor;
+            base.OnEnter(e);
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            _TextBox.ResetBackColor();
+            base.OnLeave(e);
+        }
 
         public void ShowDropDown()
         {
