@@ -81,12 +81,12 @@ namespace UtilityForms
 
             if (pos.X + Size.Width > workArea.Left + workArea.Width)
             {
-                pos.X = pos.X - ((workArea.Left + workArea.Width) - Location.X - Size.Width);
+                pos.X = pos.X - (pos.X + Size.Width - (workArea.Left + workArea.Width));
             }
 
             if (pos.Y + Size.Height > workArea.Top + workArea.Height)
             {
-                pos.Y = pos.Y - ((workArea.Top + workArea.Height) - Location.Y - Size.Height);
+                pos.Y = pos.Y - (pos.Y + Size.Height - (workArea.Top + workArea.Height));
             }
 
             Location = pos;
