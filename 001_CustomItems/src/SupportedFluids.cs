@@ -9,7 +9,7 @@ namespace CustomItems
     /// The fluid library (document "SupportedFluids"): the fluids the user can choose, grouped by
     /// the category they are computed as (FluidCategory: 1 liquid, 2 gas, 3 steam by mass flow).
     /// WaterSteam marks water (1), saturated steam (2) and superheated steam (3), whose density
-    /// comes from the steam table.
+    /// comes from the steam table; a gas's critical point and acentric factor give its Z factor.
     /// </summary>
     public class SupportedFluids : DataSet
     {
@@ -124,6 +124,9 @@ namespace CustomItems
                 Columns.Add("WaterSteam", typeof(int));
                 Columns.Add("MolecularWeight", typeof(double));
                 Columns.Add("Density", typeof(double));
+                Columns.Add("CriticalPressureBarA", typeof(double));
+                Columns.Add("CriticalTemperatureDegC", typeof(double));
+                Columns.Add("AcentricFactor", typeof(double));
                 PrimaryKey = new DataColumn[] { FluidColumn };
             }
 

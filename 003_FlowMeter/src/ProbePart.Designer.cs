@@ -19,6 +19,240 @@ namespace FlowMeter {
         [global::System.Serializable()]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class ProbePartNumberDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
+            private global::System.Data.DataColumn columnPK;
+            private global::System.Data.DataColumn columnDisplayIndex;
+            private global::System.Data.DataColumn columnFluidName;
+            private global::System.Data.DataColumn columnFluidCategory;
+            private global::System.Data.DataColumn columnOperatingPressure;
+            private global::System.Data.DataColumn columnOperatingPressureUnits;
+            private global::System.Data.DataColumn columnOperatingPressureBarA;
+            private global::System.Data.DataColumn columnOperatingTemperature;
+            private global::System.Data.DataColumn columnOperatingTemperatureUnits;
+            private global::System.Data.DataColumn columnOperatingTemperatureDegC;
+            private global::System.Data.DataColumn columnOperatingDensity;
+            private global::System.Data.DataColumn columnOperatingDensityUnits;
+            private global::System.Data.DataColumn columnOperatingDensityAsPerUser;
+            private global::System.Data.DataColumn columnOperatingDensityUnitsAsPerUser;
+            private global::System.Data.DataColumn columnOperatingViscosity;
+            private global::System.Data.DataColumn columnOperatingViscosityUnits;
+            private global::System.Data.DataColumn columnZFactor;
+            private global::System.Data.DataColumn columnUserZFactor;
+            private global::System.Data.DataColumn columnMeterMaxFlow;
+            private global::System.Data.DataColumn columnMeterMaxFlowUnits;
+            private global::System.Data.DataColumn columnMaximumFlow;
+            private global::System.Data.DataColumn columnMaximumFlowUnits;
+            private global::System.Data.DataColumn columnNormalFlow;
+            private global::System.Data.DataColumn columnNormalFlowUnits;
+            private global::System.Data.DataColumn columnMinimumFlow;
+            private global::System.Data.DataColumn columnMinimumFlowUnits;
+            private global::System.Data.DataColumn columnPipeIsCircular;
+            private global::System.Data.DataColumn columnPipeDiameterOrHeight;
+            private global::System.Data.DataColumn columnPipeDiameterOrHeightUnits;
+            private global::System.Data.DataColumn columnPipeRectangularWidth;
+            private global::System.Data.DataColumn columnPipeRectangularWidthUnits;
+            private global::System.Data.DataColumn columnPipeOutsideMeasurement;
+            private global::System.Data.DataColumn columnPipeOutsideMeasurementUnits;
+            private global::System.Data.DataColumn columnPipeWallThickness;
+            private global::System.Data.DataColumn columnPipeWallThicknessUnits;
+            private global::System.Data.DataColumn columnPipeSO;
+            private global::System.Data.DataColumn columnPipeSOUnits;
+            private global::System.Data.DataColumn columnUserSO;
+            private global::System.Data.DataColumn columnPipeLV;
+            private global::System.Data.DataColumn columnPipeLVUnits;
+            private global::System.Data.DataColumn columnUserLV;
+            private global::System.Data.DataColumn columnDPatMeterMax;
+            private global::System.Data.DataColumn columnDPatMax;
+            private global::System.Data.DataColumn columnDPatNormal;
+            private global::System.Data.DataColumn columnDPatMin;
+            private global::System.Data.DataColumn columnDPUnits;
+            private global::System.Data.DataColumn columnPressureLossatMeterMax;
+            private global::System.Data.DataColumn columnPressureLossatMax;
+            private global::System.Data.DataColumn columnPressureLossAtNormal;
+            private global::System.Data.DataColumn columnPressureLossAtMin;
+            private global::System.Data.DataColumn columnPressureLossOutputUnits;
+            private global::System.Data.DataColumn columnUnsupportedLength;
+            private global::System.Data.DataColumn columnUserUnsupportedLength;
+            private global::System.Data.DataColumn columnInsertedLength;
+            private global::System.Data.DataColumn columnUserInsertedLength;
+            private global::System.Data.DataColumn columnRetractedLength;
+            private global::System.Data.DataColumn columnUserRetractedLength;
+            private global::System.Data.DataColumn columnLengthOutputUnits;
+            private global::System.Data.DataColumn columnMeterMaxV;
+            private global::System.Data.DataColumn columnMaxV;
+            private global::System.Data.DataColumn columnNormalV;
+            private global::System.Data.DataColumn columnMinimumV;
+            private global::System.Data.DataColumn columnCriticalVH;
+            private global::System.Data.DataColumn columnCriticalVL;
+            private global::System.Data.DataColumn columnVelocityOutputUnits;
+            private global::System.Data.DataColumn columnKFactor;
+            private global::System.Data.DataColumn columnUserKFactor;
+            private global::System.Data.DataColumn columnMaxDP;
+            private global::System.Data.DataColumn columnModel_ModelCode;
+            private global::System.Data.DataColumn columnModel_InternalDiameter;
+            private global::System.Data.DataColumn columnModel_WallThickness;
+            private global::System.Data.DataColumn columnModel_ProbeMaterial;
+            private global::System.Data.DataColumn columnModel_IsoValve;
+            private global::System.Data.DataColumn columnModel_PipeMaterial;
+            private global::System.Data.DataColumn columnModel_DPConnection;
+            private global::System.Data.DataColumn columnModel_Flange;
+            private global::System.Data.DataColumn columnFullPartNumber;
+            private global::System.Data.DataColumn columnAdditionalPartNumberInfo;
+            private global::System.Data.DataColumn columnModel_DescriptionHTML;
+            private global::System.Data.DataColumn columnQuantity;
+            private global::System.Data.DataColumn columnEstimatedMass;
+            private global::System.Data.DataColumn columnEstimatedMassUnits;
+            private global::System.Data.DataColumn columnDrawingRef;
+            private global::System.Data.DataColumn columnQuotationNotes;
+            private global::System.Data.DataColumn columnCalculationNotes;
+            private global::System.Data.DataColumn columnSpecificationNotes;
+            private global::System.Data.DataColumn columnPrivateNotes;
+            private global::System.Data.DataColumn columnCostPrice;
+            private global::System.Data.DataColumn columnListPrice;
+            private global::System.Data.DataColumn columnDiscount;
+            private global::System.Data.DataColumn columnSellPrice;
+            private global::System.Data.DataColumn columnComputationMessages;
+            private global::System.Data.DataColumn columnErrorMessages;
+            private global::System.Data.DataColumn columnWarningMessages;
+            private global::System.Data.DataColumn columnInfoMessages;
+            public global::System.Data.DataColumn PKColumn { get { return this.columnPK; } }
+            public global::System.Data.DataColumn DisplayIndexColumn { get { return this.columnDisplayIndex; } }
+            public global::System.Data.DataColumn FluidNameColumn { get { return this.columnFluidName; } }
+            public global::System.Data.DataColumn FluidCategoryColumn { get { return this.columnFluidCategory; } }
+            public global::System.Data.DataColumn OperatingPressureColumn { get { return this.columnOperatingPressure; } }
+            public global::System.Data.DataColumn OperatingPressureUnitsColumn { get { return this.columnOperatingPressureUnits; } }
+            public global::System.Data.DataColumn OperatingPressureBarAColumn { get { return this.columnOperatingPressureBarA; } }
+            public global::System.Data.DataColumn OperatingTemperatureColumn { get { return this.columnOperatingTemperature; } }
+            public global::System.Data.DataColumn OperatingTemperatureUnitsColumn { get { return this.columnOperatingTemperatureUnits; } }
+            public global::System.Data.DataColumn OperatingTemperatureDegCColumn { get { return this.columnOperatingTemperatureDegC; } }
+            public global::System.Data.DataColumn OperatingDensityColumn { get { return this.columnOperatingDensity; } }
+            public global::System.Data.DataColumn OperatingDensityUnitsColumn { get { return this.columnOperatingDensityUnits; } }
+            public global::System.Data.DataColumn OperatingDensityAsPerUserColumn { get { return this.columnOperatingDensityAsPerUser; } }
+            public global::System.Data.DataColumn OperatingDensityUnitsAsPerUserColumn { get { return this.columnOperatingDensityUnitsAsPerUser; } }
+            public global::System.Data.DataColumn OperatingViscosityColumn { get { return this.columnOperatingViscosity; } }
+            public global::System.Data.DataColumn OperatingViscosityUnitsColumn { get { return this.columnOperatingViscosityUnits; } }
+            public global::System.Data.DataColumn ZFactorColumn { get { return this.columnZFactor; } }
+            public global::System.Data.DataColumn UserZFactorColumn { get { return this.columnUserZFactor; } }
+            public global::System.Data.DataColumn MeterMaxFlowColumn { get { return this.columnMeterMaxFlow; } }
+            public global::System.Data.DataColumn MeterMaxFlowUnitsColumn { get { return this.columnMeterMaxFlowUnits; } }
+            public global::System.Data.DataColumn MaximumFlowColumn { get { return this.columnMaximumFlow; } }
+            public global::System.Data.DataColumn MaximumFlowUnitsColumn { get { return this.columnMaximumFlowUnits; } }
+            public global::System.Data.DataColumn NormalFlowColumn { get { return this.columnNormalFlow; } }
+            public global::System.Data.DataColumn NormalFlowUnitsColumn { get { return this.columnNormalFlowUnits; } }
+            public global::System.Data.DataColumn MinimumFlowColumn { get { return this.columnMinimumFlow; } }
+            public global::System.Data.DataColumn MinimumFlowUnitsColumn { get { return this.columnMinimumFlowUnits; } }
+            public global::System.Data.DataColumn PipeIsCircularColumn { get { return this.columnPipeIsCircular; } }
+            public global::System.Data.DataColumn PipeDiameterOrHeightColumn { get { return this.columnPipeDiameterOrHeight; } }
+            public global::System.Data.DataColumn PipeDiameterOrHeightUnitsColumn { get { return this.columnPipeDiameterOrHeightUnits; } }
+            public global::System.Data.DataColumn PipeRectangularWidthColumn { get { return this.columnPipeRectangularWidth; } }
+            public global::System.Data.DataColumn PipeRectangularWidthUnitsColumn { get { return this.columnPipeRectangularWidthUnits; } }
+            public global::System.Data.DataColumn PipeOutsideMeasurementColumn { get { return this.columnPipeOutsideMeasurement; } }
+            public global::System.Data.DataColumn PipeOutsideMeasurementUnitsColumn { get { return this.columnPipeOutsideMeasurementUnits; } }
+            public global::System.Data.DataColumn PipeWallThicknessColumn { get { return this.columnPipeWallThickness; } }
+            public global::System.Data.DataColumn PipeWallThicknessUnitsColumn { get { return this.columnPipeWallThicknessUnits; } }
+            public global::System.Data.DataColumn PipeSOColumn { get { return this.columnPipeSO; } }
+            public global::System.Data.DataColumn PipeSOUnitsColumn { get { return this.columnPipeSOUnits; } }
+            public global::System.Data.DataColumn UserSOColumn { get { return this.columnUserSO; } }
+            public global::System.Data.DataColumn PipeLVColumn { get { return this.columnPipeLV; } }
+            public global::System.Data.DataColumn PipeLVUnitsColumn { get { return this.columnPipeLVUnits; } }
+            public global::System.Data.DataColumn UserLVColumn { get { return this.columnUserLV; } }
+            public global::System.Data.DataColumn DPatMeterMaxColumn { get { return this.columnDPatMeterMax; } }
+            public global::System.Data.DataColumn DPatMaxColumn { get { return this.columnDPatMax; } }
+            public global::System.Data.DataColumn DPatNormalColumn { get { return this.columnDPatNormal; } }
+            public global::System.Data.DataColumn DPatMinColumn { get { return this.columnDPatMin; } }
+            public global::System.Data.DataColumn DPUnitsColumn { get { return this.columnDPUnits; } }
+            public global::System.Data.DataColumn PressureLossatMeterMaxColumn { get { return this.columnPressureLossatMeterMax; } }
+            public global::System.Data.DataColumn PressureLossatMaxColumn { get { return this.columnPressureLossatMax; } }
+            public global::System.Data.DataColumn PressureLossAtNormalColumn { get { return this.columnPressureLossAtNormal; } }
+            public global::System.Data.DataColumn PressureLossAtMinColumn { get { return this.columnPressureLossAtMin; } }
+            public global::System.Data.DataColumn PressureLossOutputUnitsColumn { get { return this.columnPressureLossOutputUnits; } }
+            public global::System.Data.DataColumn UnsupportedLengthColumn { get { return this.columnUnsupportedLength; } }
+            public global::System.Data.DataColumn UserUnsupportedLengthColumn { get { return this.columnUserUnsupportedLength; } }
+            public global::System.Data.DataColumn InsertedLengthColumn { get { return this.columnInsertedLength; } }
+            public global::System.Data.DataColumn UserInsertedLengthColumn { get { return this.columnUserInsertedLength; } }
+            public global::System.Data.DataColumn RetractedLengthColumn { get { return this.columnRetractedLength; } }
+            public global::System.Data.DataColumn UserRetractedLengthColumn { get { return this.columnUserRetractedLength; } }
+            public global::System.Data.DataColumn LengthOutputUnitsColumn { get { return this.columnLengthOutputUnits; } }
+            public global::System.Data.DataColumn MeterMaxVColumn { get { return this.columnMeterMaxV; } }
+            public global::System.Data.DataColumn MaxVColumn { get { return this.columnMaxV; } }
+            public global::System.Data.DataColumn NormalVColumn { get { return this.columnNormalV; } }
+            public global::System.Data.DataColumn MinimumVColumn { get { return this.columnMinimumV; } }
+            public global::System.Data.DataColumn CriticalVHColumn { get { return this.columnCriticalVH; } }
+            public global::System.Data.DataColumn CriticalVLColumn { get { return this.columnCriticalVL; } }
+            public global::System.Data.DataColumn VelocityOutputUnitsColumn { get { return this.columnVelocityOutputUnits; } }
+            public global::System.Data.DataColumn KFactorColumn { get { return this.columnKFactor; } }
+            public global::System.Data.DataColumn UserKFactorColumn { get { return this.columnUserKFactor; } }
+            public global::System.Data.DataColumn MaxDPColumn { get { return this.columnMaxDP; } }
+            public global::System.Data.DataColumn Model_ModelCodeColumn { get { return this.columnModel_ModelCode; } }
+            public global::System.Data.DataColumn Model_InternalDiameterColumn { get { return this.columnModel_InternalDiameter; } }
+            public global::System.Data.DataColumn Model_WallThicknessColumn { get { return this.columnModel_WallThickness; } }
+            public global::System.Data.DataColumn Model_ProbeMaterialColumn { get { return this.columnModel_ProbeMaterial; } }
+            public global::System.Data.DataColumn Model_IsoValveColumn { get { return this.columnModel_IsoValve; } }
+            public global::System.Data.DataColumn Model_PipeMaterialColumn { get { return this.columnModel_PipeMaterial; } }
+            public global::System.Data.DataColumn Model_DPConnectionColumn { get { return this.columnModel_DPConnection; } }
+            public global::System.Data.DataColumn Model_FlangeColumn { get { return this.columnModel_Flange; } }
+            public global::System.Data.DataColumn FullPartNumberColumn { get { return this.columnFullPartNumber; } }
+            public global::System.Data.DataColumn AdditionalPartNumberInfoColumn { get { return this.columnAdditionalPartNumberInfo; } }
+            public global::System.Data.DataColumn Model_DescriptionHTMLColumn { get { return this.columnModel_DescriptionHTML; } }
+            public global::System.Data.DataColumn QuantityColumn { get { return this.columnQuantity; } }
+            public global::System.Data.DataColumn EstimatedMassColumn { get { return this.columnEstimatedMass; } }
+            public global::System.Data.DataColumn EstimatedMassUnitsColumn { get { return this.columnEstimatedMassUnits; } }
+            public global::System.Data.DataColumn DrawingRefColumn { get { return this.columnDrawingRef; } }
+            public global::System.Data.DataColumn QuotationNotesColumn { get { return this.columnQuotationNotes; } }
+            public global::System.Data.DataColumn CalculationNotesColumn { get { return this.columnCalculationNotes; } }
+            public global::System.Data.DataColumn SpecificationNotesColumn { get { return this.columnSpecificationNotes; } }
+            public global::System.Data.DataColumn PrivateNotesColumn { get { return this.columnPrivateNotes; } }
+            public global::System.Data.DataColumn CostPriceColumn { get { return this.columnCostPrice; } }
+            public global::System.Data.DataColumn ListPriceColumn { get { return this.columnListPrice; } }
+            public global::System.Data.DataColumn DiscountColumn { get { return this.columnDiscount; } }
+            public global::System.Data.DataColumn SellPriceColumn { get { return this.columnSellPrice; } }
+            public global::System.Data.DataColumn ComputationMessagesColumn { get { return this.columnComputationMessages; } }
+            public global::System.Data.DataColumn ErrorMessagesColumn { get { return this.columnErrorMessages; } }
+            public global::System.Data.DataColumn WarningMessagesColumn { get { return this.columnWarningMessages; } }
+            public global::System.Data.DataColumn InfoMessagesColumn { get { return this.columnInfoMessages; } }
+
+            public event ProbePartNumberRowChangeEventHandler ProbePartNumberRowChanging;
+            public event ProbePartNumberRowChangeEventHandler ProbePartNumberRowChanged;
+            public event ProbePartNumberRowChangeEventHandler ProbePartNumberRowDeleting;
+            public event ProbePartNumberRowChangeEventHandler ProbePartNumberRowDeleted;
+
+            public ProbePartNumberDataTable() {
+                this.TableName = "ProbePartNumber";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            protected ProbePartNumberDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) :
+                    base(info, context) {
+                this.InitVars();
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count { get { return this.Rows.Count; } }
+
+            public ProbePartNumberRow this[int index] { get { return ((ProbePartNumberRow)(this.Rows[index])); } }
+
+            public void AddProbePartNumberRow(ProbePartNumberRow row) {
+                this.Rows.Add(row);
+            }
+
+            public ProbePartNumberRow FindByPK(global::System.Guid PK) {
+                return ((ProbePartNumberRow)(this.Rows.Find(new object[] { PK })));
+            }
+
+            public virtual global::System.Collections.IEnumerator GetEnumerator() {
+                return this.Rows.GetEnumerator();
+            }
+
+            public override global::System.Data.DataTable Clone() {
+                ProbePartNumberDataTable cln = ((ProbePartNumberDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new ProbePartNumberDataTable();
+            }
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             internal void InitVars() {
@@ -320,17 +554,17 @@ namespace FlowMeter {
                 this.columnOperatingPressureUnits.AllowDBNull = false;
                 this.columnOperatingPressureUnits.DefaultValue = "bar [A]";
                 this.columnOperatingTemperatureUnits.AllowDBNull = false;
-                this.columnOperatingTemperatureUnits.DefaultValue = "°C\r\n";
+                this.columnOperatingTemperatureUnits.DefaultValue = "°C";
                 this.columnOperatingDensityUnits.AllowDBNull = false;
-                this.columnOperatingDensityUnits.DefaultValue = "kg/m³\r\n";
+                this.columnOperatingDensityUnits.DefaultValue = "kg/m³";
                 this.columnOperatingViscosityUnits.AllowDBNull = false;
                 this.columnOperatingViscosityUnits.DefaultValue = "cP";
                 this.columnUserZFactor.AllowDBNull = false;
                 this.columnUserZFactor.DefaultValue = false;
-                this.columnMeterMaxFlowUnits.DefaultValue = "m³/h\r\n";
-                this.columnMaximumFlowUnits.DefaultValue = "m³/h\r\n";
-                this.columnNormalFlowUnits.DefaultValue = "m³/h\r\n";
-                this.columnMinimumFlowUnits.DefaultValue = "m³/h\r\n";
+                this.columnMeterMaxFlowUnits.DefaultValue = "m³/h";
+                this.columnMaximumFlowUnits.DefaultValue = "m³/h";
+                this.columnNormalFlowUnits.DefaultValue = "m³/h";
+                this.columnMinimumFlowUnits.DefaultValue = "m³/h";
                 this.columnPipeIsCircular.AllowDBNull = false;
                 this.columnPipeIsCircular.DefaultValue = true;
                 this.columnPipeDiameterOrHeightUnits.AllowDBNull = false;
@@ -427,6 +661,472 @@ namespace FlowMeter {
                     this.ProbePartNumberRowDeleting(this, new ProbePartNumberRowChangeEvent(((ProbePartNumberRow)(e.Row)), e.Action));
                 }
             }
+        }
+
+        public delegate void ProbePartNumberRowChangeEventHandler(object sender, ProbePartNumberRowChangeEvent e);
+
+        public class ProbePartNumberRowChangeEvent : global::System.EventArgs {
+            public ProbePartNumberRowChangeEvent(ProbePartNumberRow row, global::System.Data.DataRowAction action) {
+                this.Row = row;
+                this.Action = action;
+            }
+            public ProbePartNumberRow Row { get; private set; }
+            public global::System.Data.DataRowAction Action { get; private set; }
+        }
+
+        public partial class ProbePartNumberRow {
+            internal ProbePartNumberRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableProbePartNumber = ((ProbePartNumberDataTable)(this.Table));
+            }
+
+            /// <summary>The column's value; a DBNull one is a StrongTypingException.</summary>
+            private object NotNull(global::System.Data.DataColumn column) {
+                if (this.IsNull(column))
+                    throw new global::System.Data.StrongTypingException(string.Format("The value for column '{0}' in table 'ProbePartNumber' is DBNull.", column.ColumnName), null);
+                return this[column];
+            }
+
+            public int DisplayIndex {
+                get { return ((int)(this[this.tableProbePartNumber.DisplayIndexColumn])); }
+                set { this[this.tableProbePartNumber.DisplayIndexColumn] = value; }
+            }
+            public string FluidName {
+                get { return ((string)(this.NotNull(this.tableProbePartNumber.FluidNameColumn))); }
+                set { this[this.tableProbePartNumber.FluidNameColumn] = value; }
+            }
+            public int FluidCategory {
+                get { return ((int)(this.NotNull(this.tableProbePartNumber.FluidCategoryColumn))); }
+                set { this[this.tableProbePartNumber.FluidCategoryColumn] = value; }
+            }
+            public double OperatingPressureBarA {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.OperatingPressureBarAColumn))); }
+                set { this[this.tableProbePartNumber.OperatingPressureBarAColumn] = value; }
+            }
+            public double OperatingTemperatureDegC {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.OperatingTemperatureDegCColumn))); }
+                set { this[this.tableProbePartNumber.OperatingTemperatureDegCColumn] = value; }
+            }
+            public double OperatingDensity {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.OperatingDensityColumn))); }
+                set { this[this.tableProbePartNumber.OperatingDensityColumn] = value; }
+            }
+            public string OperatingDensityUnits {
+                get { return ((string)(this[this.tableProbePartNumber.OperatingDensityUnitsColumn])); }
+                set { this[this.tableProbePartNumber.OperatingDensityUnitsColumn] = value; }
+            }
+            public double OperatingDensityAsPerUser {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.OperatingDensityAsPerUserColumn))); }
+                set { this[this.tableProbePartNumber.OperatingDensityAsPerUserColumn] = value; }
+            }
+            public string OperatingDensityUnitsAsPerUser {
+                get { return ((string)(this.NotNull(this.tableProbePartNumber.OperatingDensityUnitsAsPerUserColumn))); }
+                set { this[this.tableProbePartNumber.OperatingDensityUnitsAsPerUserColumn] = value; }
+            }
+            public double OperatingViscosity {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.OperatingViscosityColumn))); }
+                set { this[this.tableProbePartNumber.OperatingViscosityColumn] = value; }
+            }
+            public string OperatingViscosityUnits {
+                get { return ((string)(this[this.tableProbePartNumber.OperatingViscosityUnitsColumn])); }
+                set { this[this.tableProbePartNumber.OperatingViscosityUnitsColumn] = value; }
+            }
+            public double ZFactor {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.ZFactorColumn))); }
+                set { this[this.tableProbePartNumber.ZFactorColumn] = value; }
+            }
+            public bool UserZFactor {
+                get { return ((bool)(this[this.tableProbePartNumber.UserZFactorColumn])); }
+                set { this[this.tableProbePartNumber.UserZFactorColumn] = value; }
+            }
+            public double MeterMaxFlow {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.MeterMaxFlowColumn))); }
+                set { this[this.tableProbePartNumber.MeterMaxFlowColumn] = value; }
+            }
+            public string MeterMaxFlowUnits {
+                get { return ((string)(this.NotNull(this.tableProbePartNumber.MeterMaxFlowUnitsColumn))); }
+                set { this[this.tableProbePartNumber.MeterMaxFlowUnitsColumn] = value; }
+            }
+            public double MaximumFlow {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.MaximumFlowColumn))); }
+                set { this[this.tableProbePartNumber.MaximumFlowColumn] = value; }
+            }
+            public string MaximumFlowUnits {
+                get { return ((string)(this.NotNull(this.tableProbePartNumber.MaximumFlowUnitsColumn))); }
+                set { this[this.tableProbePartNumber.MaximumFlowUnitsColumn] = value; }
+            }
+            public double NormalFlow {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.NormalFlowColumn))); }
+                set { this[this.tableProbePartNumber.NormalFlowColumn] = value; }
+            }
+            public string NormalFlowUnits {
+                get { return ((string)(this.NotNull(this.tableProbePartNumber.NormalFlowUnitsColumn))); }
+                set { this[this.tableProbePartNumber.NormalFlowUnitsColumn] = value; }
+            }
+            public double MinimumFlow {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.MinimumFlowColumn))); }
+                set { this[this.tableProbePartNumber.MinimumFlowColumn] = value; }
+            }
+            public string MinimumFlowUnits {
+                get { return ((string)(this.NotNull(this.tableProbePartNumber.MinimumFlowUnitsColumn))); }
+                set { this[this.tableProbePartNumber.MinimumFlowUnitsColumn] = value; }
+            }
+            public bool PipeIsCircular {
+                get { return ((bool)(this[this.tableProbePartNumber.PipeIsCircularColumn])); }
+                set { this[this.tableProbePartNumber.PipeIsCircularColumn] = value; }
+            }
+            public double PipeDiameterOrHeight {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.PipeDiameterOrHeightColumn))); }
+                set { this[this.tableProbePartNumber.PipeDiameterOrHeightColumn] = value; }
+            }
+            public string PipeDiameterOrHeightUnits {
+                get { return ((string)(this[this.tableProbePartNumber.PipeDiameterOrHeightUnitsColumn])); }
+                set { this[this.tableProbePartNumber.PipeDiameterOrHeightUnitsColumn] = value; }
+            }
+            public double PipeRectangularWidth {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.PipeRectangularWidthColumn))); }
+                set { this[this.tableProbePartNumber.PipeRectangularWidthColumn] = value; }
+            }
+            public string PipeRectangularWidthUnits {
+                get { return ((string)(this[this.tableProbePartNumber.PipeRectangularWidthUnitsColumn])); }
+                set { this[this.tableProbePartNumber.PipeRectangularWidthUnitsColumn] = value; }
+            }
+            public double PipeOutsideMeasurement {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.PipeOutsideMeasurementColumn))); }
+                set { this[this.tableProbePartNumber.PipeOutsideMeasurementColumn] = value; }
+            }
+            public string PipeOutsideMeasurementUnits {
+                get { return ((string)(this[this.tableProbePartNumber.PipeOutsideMeasurementUnitsColumn])); }
+                set { this[this.tableProbePartNumber.PipeOutsideMeasurementUnitsColumn] = value; }
+            }
+            public double PipeWallThickness {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.PipeWallThicknessColumn))); }
+                set { this[this.tableProbePartNumber.PipeWallThicknessColumn] = value; }
+            }
+            public string PipeWallThicknessUnits {
+                get { return ((string)(this[this.tableProbePartNumber.PipeWallThicknessUnitsColumn])); }
+                set { this[this.tableProbePartNumber.PipeWallThicknessUnitsColumn] = value; }
+            }
+            public double PipeSO {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.PipeSOColumn))); }
+                set { this[this.tableProbePartNumber.PipeSOColumn] = value; }
+            }
+            public string PipeSOUnits {
+                get { return ((string)(this[this.tableProbePartNumber.PipeSOUnitsColumn])); }
+                set { this[this.tableProbePartNumber.PipeSOUnitsColumn] = value; }
+            }
+            public bool UserSO {
+                get { return ((bool)(this[this.tableProbePartNumber.UserSOColumn])); }
+                set { this[this.tableProbePartNumber.UserSOColumn] = value; }
+            }
+            public double PipeLV {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.PipeLVColumn))); }
+                set { this[this.tableProbePartNumber.PipeLVColumn] = value; }
+            }
+            public string PipeLVUnits {
+                get { return ((string)(this[this.tableProbePartNumber.PipeLVUnitsColumn])); }
+                set { this[this.tableProbePartNumber.PipeLVUnitsColumn] = value; }
+            }
+            public bool UserLV {
+                get { return ((bool)(this[this.tableProbePartNumber.UserLVColumn])); }
+                set { this[this.tableProbePartNumber.UserLVColumn] = value; }
+            }
+            public double DPatMax {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.DPatMaxColumn))); }
+                set { this[this.tableProbePartNumber.DPatMaxColumn] = value; }
+            }
+            public double DPatNormal {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.DPatNormalColumn))); }
+                set { this[this.tableProbePartNumber.DPatNormalColumn] = value; }
+            }
+            public double DPatMin {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.DPatMinColumn))); }
+                set { this[this.tableProbePartNumber.DPatMinColumn] = value; }
+            }
+            public double PressureLossatMeterMax {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.PressureLossatMeterMaxColumn))); }
+                set { this[this.tableProbePartNumber.PressureLossatMeterMaxColumn] = value; }
+            }
+            public double PressureLossatMax {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.PressureLossatMaxColumn))); }
+                set { this[this.tableProbePartNumber.PressureLossatMaxColumn] = value; }
+            }
+            public double PressureLossAtNormal {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.PressureLossAtNormalColumn))); }
+                set { this[this.tableProbePartNumber.PressureLossAtNormalColumn] = value; }
+            }
+            public double PressureLossAtMin {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.PressureLossAtMinColumn))); }
+                set { this[this.tableProbePartNumber.PressureLossAtMinColumn] = value; }
+            }
+            public string PressureLossOutputUnits {
+                get { return ((string)(this[this.tableProbePartNumber.PressureLossOutputUnitsColumn])); }
+                set { this[this.tableProbePartNumber.PressureLossOutputUnitsColumn] = value; }
+            }
+            public double UnsupportedLength {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.UnsupportedLengthColumn))); }
+                set { this[this.tableProbePartNumber.UnsupportedLengthColumn] = value; }
+            }
+            public bool UserUnsupportedLength {
+                get { return ((bool)(this[this.tableProbePartNumber.UserUnsupportedLengthColumn])); }
+                set { this[this.tableProbePartNumber.UserUnsupportedLengthColumn] = value; }
+            }
+            public double InsertedLength {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.InsertedLengthColumn))); }
+                set { this[this.tableProbePartNumber.InsertedLengthColumn] = value; }
+            }
+            public bool UserInsertedLength {
+                get { return ((bool)(this[this.tableProbePartNumber.UserInsertedLengthColumn])); }
+                set { this[this.tableProbePartNumber.UserInsertedLengthColumn] = value; }
+            }
+            public double RetractedLength {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.RetractedLengthColumn))); }
+                set { this[this.tableProbePartNumber.RetractedLengthColumn] = value; }
+            }
+            public bool UserRetractedLength {
+                get { return ((bool)(this[this.tableProbePartNumber.UserRetractedLengthColumn])); }
+                set { this[this.tableProbePartNumber.UserRetractedLengthColumn] = value; }
+            }
+            public double MeterMaxV {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.MeterMaxVColumn))); }
+                set { this[this.tableProbePartNumber.MeterMaxVColumn] = value; }
+            }
+            public double MaxV {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.MaxVColumn))); }
+                set { this[this.tableProbePartNumber.MaxVColumn] = value; }
+            }
+            public double NormalV {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.NormalVColumn))); }
+                set { this[this.tableProbePartNumber.NormalVColumn] = value; }
+            }
+            public double MinimumV {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.MinimumVColumn))); }
+                set { this[this.tableProbePartNumber.MinimumVColumn] = value; }
+            }
+            public double CriticalVH {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.CriticalVHColumn))); }
+                set { this[this.tableProbePartNumber.CriticalVHColumn] = value; }
+            }
+            public double CriticalVL {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.CriticalVLColumn))); }
+                set { this[this.tableProbePartNumber.CriticalVLColumn] = value; }
+            }
+            public string VelocityOutputUnits {
+                get { return ((string)(this[this.tableProbePartNumber.VelocityOutputUnitsColumn])); }
+                set { this[this.tableProbePartNumber.VelocityOutputUnitsColumn] = value; }
+            }
+            public double KFactor {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.KFactorColumn))); }
+                set { this[this.tableProbePartNumber.KFactorColumn] = value; }
+            }
+            public bool UserKFactor {
+                get { return ((bool)(this[this.tableProbePartNumber.UserKFactorColumn])); }
+                set { this[this.tableProbePartNumber.UserKFactorColumn] = value; }
+            }
+            public double MaxDP {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.MaxDPColumn))); }
+                set { this[this.tableProbePartNumber.MaxDPColumn] = value; }
+            }
+            public string Model_DescriptionHTML {
+                get { return ((string)(this.NotNull(this.tableProbePartNumber.Model_DescriptionHTMLColumn))); }
+                set { this[this.tableProbePartNumber.Model_DescriptionHTMLColumn] = value; }
+            }
+            public double EstimatedMass {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.EstimatedMassColumn))); }
+                set { this[this.tableProbePartNumber.EstimatedMassColumn] = value; }
+            }
+            public string EstimatedMassUnits {
+                get { return ((string)(this[this.tableProbePartNumber.EstimatedMassUnitsColumn])); }
+                set { this[this.tableProbePartNumber.EstimatedMassUnitsColumn] = value; }
+            }
+            public string DrawingRef {
+                get { return ((string)(this[this.tableProbePartNumber.DrawingRefColumn])); }
+                set { this[this.tableProbePartNumber.DrawingRefColumn] = value; }
+            }
+            public string QuotationNotes {
+                get { return ((string)(this.NotNull(this.tableProbePartNumber.QuotationNotesColumn))); }
+                set { this[this.tableProbePartNumber.QuotationNotesColumn] = value; }
+            }
+            public string CalculationNotes {
+                get { return ((string)(this.NotNull(this.tableProbePartNumber.CalculationNotesColumn))); }
+                set { this[this.tableProbePartNumber.CalculationNotesColumn] = value; }
+            }
+            public string SpecificationNotes {
+                get { return ((string)(this.NotNull(this.tableProbePartNumber.SpecificationNotesColumn))); }
+                set { this[this.tableProbePartNumber.SpecificationNotesColumn] = value; }
+            }
+            public string PrivateNotes {
+                get { return ((string)(this.NotNull(this.tableProbePartNumber.PrivateNotesColumn))); }
+                set { this[this.tableProbePartNumber.PrivateNotesColumn] = value; }
+            }
+            public decimal CostPrice {
+                get { return ((decimal)(this.NotNull(this.tableProbePartNumber.CostPriceColumn))); }
+                set { this[this.tableProbePartNumber.CostPriceColumn] = value; }
+            }
+            public decimal ListPrice {
+                get { return ((decimal)(this.NotNull(this.tableProbePartNumber.ListPriceColumn))); }
+                set { this[this.tableProbePartNumber.ListPriceColumn] = value; }
+            }
+            public double Discount {
+                get { return ((double)(this.NotNull(this.tableProbePartNumber.DiscountColumn))); }
+                set { this[this.tableProbePartNumber.DiscountColumn] = value; }
+            }
+            public decimal SellPrice {
+                get { return ((decimal)(this.NotNull(this.tableProbePartNumber.SellPriceColumn))); }
+                set { this[this.tableProbePartNumber.SellPriceColumn] = value; }
+            }
+            public string ComputationMessages {
+                get { return ((string)(this.NotNull(this.tableProbePartNumber.ComputationMessagesColumn))); }
+                set { this[this.tableProbePartNumber.ComputationMessagesColumn] = value; }
+            }
+            public string ErrorMessages {
+                get { return ((string)(this.NotNull(this.tableProbePartNumber.ErrorMessagesColumn))); }
+                set { this[this.tableProbePartNumber.ErrorMessagesColumn] = value; }
+            }
+            public string WarningMessages {
+                get { return ((string)(this.NotNull(this.tableProbePartNumber.WarningMessagesColumn))); }
+                set { this[this.tableProbePartNumber.WarningMessagesColumn] = value; }
+            }
+            public string InfoMessages {
+                get { return ((string)(this.NotNull(this.tableProbePartNumber.InfoMessagesColumn))); }
+                set { this[this.tableProbePartNumber.InfoMessagesColumn] = value; }
+            }
+            public bool IsFluidNameNull() { return this.IsNull(this.tableProbePartNumber.FluidNameColumn); }
+            public void SetFluidNameNull() { this[this.tableProbePartNumber.FluidNameColumn] = global::System.Convert.DBNull; }
+            public bool IsFluidCategoryNull() { return this.IsNull(this.tableProbePartNumber.FluidCategoryColumn); }
+            public void SetFluidCategoryNull() { this[this.tableProbePartNumber.FluidCategoryColumn] = global::System.Convert.DBNull; }
+            public bool IsOperatingPressureNull() { return this.IsNull(this.tableProbePartNumber.OperatingPressureColumn); }
+            public void SetOperatingPressureNull() { this[this.tableProbePartNumber.OperatingPressureColumn] = global::System.Convert.DBNull; }
+            public bool IsOperatingPressureBarANull() { return this.IsNull(this.tableProbePartNumber.OperatingPressureBarAColumn); }
+            public void SetOperatingPressureBarANull() { this[this.tableProbePartNumber.OperatingPressureBarAColumn] = global::System.Convert.DBNull; }
+            public bool IsOperatingTemperatureNull() { return this.IsNull(this.tableProbePartNumber.OperatingTemperatureColumn); }
+            public void SetOperatingTemperatureNull() { this[this.tableProbePartNumber.OperatingTemperatureColumn] = global::System.Convert.DBNull; }
+            public bool IsOperatingTemperatureDegCNull() { return this.IsNull(this.tableProbePartNumber.OperatingTemperatureDegCColumn); }
+            public void SetOperatingTemperatureDegCNull() { this[this.tableProbePartNumber.OperatingTemperatureDegCColumn] = global::System.Convert.DBNull; }
+            public bool IsOperatingDensityNull() { return this.IsNull(this.tableProbePartNumber.OperatingDensityColumn); }
+            public void SetOperatingDensityNull() { this[this.tableProbePartNumber.OperatingDensityColumn] = global::System.Convert.DBNull; }
+            public bool IsOperatingDensityAsPerUserNull() { return this.IsNull(this.tableProbePartNumber.OperatingDensityAsPerUserColumn); }
+            public void SetOperatingDensityAsPerUserNull() { this[this.tableProbePartNumber.OperatingDensityAsPerUserColumn] = global::System.Convert.DBNull; }
+            public bool IsOperatingDensityUnitsAsPerUserNull() { return this.IsNull(this.tableProbePartNumber.OperatingDensityUnitsAsPerUserColumn); }
+            public void SetOperatingDensityUnitsAsPerUserNull() { this[this.tableProbePartNumber.OperatingDensityUnitsAsPerUserColumn] = global::System.Convert.DBNull; }
+            public bool IsOperatingViscosityNull() { return this.IsNull(this.tableProbePartNumber.OperatingViscosityColumn); }
+            public void SetOperatingViscosityNull() { this[this.tableProbePartNumber.OperatingViscosityColumn] = global::System.Convert.DBNull; }
+            public bool IsZFactorNull() { return this.IsNull(this.tableProbePartNumber.ZFactorColumn); }
+            public void SetZFactorNull() { this[this.tableProbePartNumber.ZFactorColumn] = global::System.Convert.DBNull; }
+            public bool IsMeterMaxFlowNull() { return this.IsNull(this.tableProbePartNumber.MeterMaxFlowColumn); }
+            public void SetMeterMaxFlowNull() { this[this.tableProbePartNumber.MeterMaxFlowColumn] = global::System.Convert.DBNull; }
+            public bool IsMeterMaxFlowUnitsNull() { return this.IsNull(this.tableProbePartNumber.MeterMaxFlowUnitsColumn); }
+            public void SetMeterMaxFlowUnitsNull() { this[this.tableProbePartNumber.MeterMaxFlowUnitsColumn] = global::System.Convert.DBNull; }
+            public bool IsMaximumFlowNull() { return this.IsNull(this.tableProbePartNumber.MaximumFlowColumn); }
+            public void SetMaximumFlowNull() { this[this.tableProbePartNumber.MaximumFlowColumn] = global::System.Convert.DBNull; }
+            public bool IsMaximumFlowUnitsNull() { return this.IsNull(this.tableProbePartNumber.MaximumFlowUnitsColumn); }
+            public void SetMaximumFlowUnitsNull() { this[this.tableProbePartNumber.MaximumFlowUnitsColumn] = global::System.Convert.DBNull; }
+            public bool IsNormalFlowNull() { return this.IsNull(this.tableProbePartNumber.NormalFlowColumn); }
+            public void SetNormalFlowNull() { this[this.tableProbePartNumber.NormalFlowColumn] = global::System.Convert.DBNull; }
+            public bool IsNormalFlowUnitsNull() { return this.IsNull(this.tableProbePartNumber.NormalFlowUnitsColumn); }
+            public void SetNormalFlowUnitsNull() { this[this.tableProbePartNumber.NormalFlowUnitsColumn] = global::System.Convert.DBNull; }
+            public bool IsMinimumFlowNull() { return this.IsNull(this.tableProbePartNumber.MinimumFlowColumn); }
+            public void SetMinimumFlowNull() { this[this.tableProbePartNumber.MinimumFlowColumn] = global::System.Convert.DBNull; }
+            public bool IsMinimumFlowUnitsNull() { return this.IsNull(this.tableProbePartNumber.MinimumFlowUnitsColumn); }
+            public void SetMinimumFlowUnitsNull() { this[this.tableProbePartNumber.MinimumFlowUnitsColumn] = global::System.Convert.DBNull; }
+            public bool IsPipeDiameterOrHeightNull() { return this.IsNull(this.tableProbePartNumber.PipeDiameterOrHeightColumn); }
+            public void SetPipeDiameterOrHeightNull() { this[this.tableProbePartNumber.PipeDiameterOrHeightColumn] = global::System.Convert.DBNull; }
+            public bool IsPipeRectangularWidthNull() { return this.IsNull(this.tableProbePartNumber.PipeRectangularWidthColumn); }
+            public void SetPipeRectangularWidthNull() { this[this.tableProbePartNumber.PipeRectangularWidthColumn] = global::System.Convert.DBNull; }
+            public bool IsPipeOutsideMeasurementNull() { return this.IsNull(this.tableProbePartNumber.PipeOutsideMeasurementColumn); }
+            public void SetPipeOutsideMeasurementNull() { this[this.tableProbePartNumber.PipeOutsideMeasurementColumn] = global::System.Convert.DBNull; }
+            public bool IsPipeWallThicknessNull() { return this.IsNull(this.tableProbePartNumber.PipeWallThicknessColumn); }
+            public void SetPipeWallThicknessNull() { this[this.tableProbePartNumber.PipeWallThicknessColumn] = global::System.Convert.DBNull; }
+            public bool IsPipeSONull() { return this.IsNull(this.tableProbePartNumber.PipeSOColumn); }
+            public void SetPipeSONull() { this[this.tableProbePartNumber.PipeSOColumn] = global::System.Convert.DBNull; }
+            public bool IsPipeLVNull() { return this.IsNull(this.tableProbePartNumber.PipeLVColumn); }
+            public void SetPipeLVNull() { this[this.tableProbePartNumber.PipeLVColumn] = global::System.Convert.DBNull; }
+            public bool IsDPatMeterMaxNull() { return this.IsNull(this.tableProbePartNumber.DPatMeterMaxColumn); }
+            public void SetDPatMeterMaxNull() { this[this.tableProbePartNumber.DPatMeterMaxColumn] = global::System.Convert.DBNull; }
+            public bool IsDPatMaxNull() { return this.IsNull(this.tableProbePartNumber.DPatMaxColumn); }
+            public void SetDPatMaxNull() { this[this.tableProbePartNumber.DPatMaxColumn] = global::System.Convert.DBNull; }
+            public bool IsDPatNormalNull() { return this.IsNull(this.tableProbePartNumber.DPatNormalColumn); }
+            public void SetDPatNormalNull() { this[this.tableProbePartNumber.DPatNormalColumn] = global::System.Convert.DBNull; }
+            public bool IsDPatMinNull() { return this.IsNull(this.tableProbePartNumber.DPatMinColumn); }
+            public void SetDPatMinNull() { this[this.tableProbePartNumber.DPatMinColumn] = global::System.Convert.DBNull; }
+            public bool IsPressureLossatMeterMaxNull() { return this.IsNull(this.tableProbePartNumber.PressureLossatMeterMaxColumn); }
+            public void SetPressureLossatMeterMaxNull() { this[this.tableProbePartNumber.PressureLossatMeterMaxColumn] = global::System.Convert.DBNull; }
+            public bool IsPressureLossatMaxNull() { return this.IsNull(this.tableProbePartNumber.PressureLossatMaxColumn); }
+            public void SetPressureLossatMaxNull() { this[this.tableProbePartNumber.PressureLossatMaxColumn] = global::System.Convert.DBNull; }
+            public bool IsPressureLossAtNormalNull() { return this.IsNull(this.tableProbePartNumber.PressureLossAtNormalColumn); }
+            public void SetPressureLossAtNormalNull() { this[this.tableProbePartNumber.PressureLossAtNormalColumn] = global::System.Convert.DBNull; }
+            public bool IsPressureLossAtMinNull() { return this.IsNull(this.tableProbePartNumber.PressureLossAtMinColumn); }
+            public void SetPressureLossAtMinNull() { this[this.tableProbePartNumber.PressureLossAtMinColumn] = global::System.Convert.DBNull; }
+            public bool IsUnsupportedLengthNull() { return this.IsNull(this.tableProbePartNumber.UnsupportedLengthColumn); }
+            public void SetUnsupportedLengthNull() { this[this.tableProbePartNumber.UnsupportedLengthColumn] = global::System.Convert.DBNull; }
+            public bool IsInsertedLengthNull() { return this.IsNull(this.tableProbePartNumber.InsertedLengthColumn); }
+            public void SetInsertedLengthNull() { this[this.tableProbePartNumber.InsertedLengthColumn] = global::System.Convert.DBNull; }
+            public bool IsRetractedLengthNull() { return this.IsNull(this.tableProbePartNumber.RetractedLengthColumn); }
+            public void SetRetractedLengthNull() { this[this.tableProbePartNumber.RetractedLengthColumn] = global::System.Convert.DBNull; }
+            public bool IsMeterMaxVNull() { return this.IsNull(this.tableProbePartNumber.MeterMaxVColumn); }
+            public void SetMeterMaxVNull() { this[this.tableProbePartNumber.MeterMaxVColumn] = global::System.Convert.DBNull; }
+            public bool IsMaxVNull() { return this.IsNull(this.tableProbePartNumber.MaxVColumn); }
+            public void SetMaxVNull() { this[this.tableProbePartNumber.MaxVColumn] = global::System.Convert.DBNull; }
+            public bool IsNormalVNull() { return this.IsNull(this.tableProbePartNumber.NormalVColumn); }
+            public void SetNormalVNull() { this[this.tableProbePartNumber.NormalVColumn] = global::System.Convert.DBNull; }
+            public bool IsMinimumVNull() { return this.IsNull(this.tableProbePartNumber.MinimumVColumn); }
+            public void SetMinimumVNull() { this[this.tableProbePartNumber.MinimumVColumn] = global::System.Convert.DBNull; }
+            public bool IsCriticalVHNull() { return this.IsNull(this.tableProbePartNumber.CriticalVHColumn); }
+            public void SetCriticalVHNull() { this[this.tableProbePartNumber.CriticalVHColumn] = global::System.Convert.DBNull; }
+            public bool IsCriticalVLNull() { return this.IsNull(this.tableProbePartNumber.CriticalVLColumn); }
+            public void SetCriticalVLNull() { this[this.tableProbePartNumber.CriticalVLColumn] = global::System.Convert.DBNull; }
+            public bool IsKFactorNull() { return this.IsNull(this.tableProbePartNumber.KFactorColumn); }
+            public void SetKFactorNull() { this[this.tableProbePartNumber.KFactorColumn] = global::System.Convert.DBNull; }
+            public bool IsMaxDPNull() { return this.IsNull(this.tableProbePartNumber.MaxDPColumn); }
+            public void SetMaxDPNull() { this[this.tableProbePartNumber.MaxDPColumn] = global::System.Convert.DBNull; }
+            public bool IsModel_ModelCodeNull() { return this.IsNull(this.tableProbePartNumber.Model_ModelCodeColumn); }
+            public void SetModel_ModelCodeNull() { this[this.tableProbePartNumber.Model_ModelCodeColumn] = global::System.Convert.DBNull; }
+            public bool IsModel_InternalDiameterNull() { return this.IsNull(this.tableProbePartNumber.Model_InternalDiameterColumn); }
+            public void SetModel_InternalDiameterNull() { this[this.tableProbePartNumber.Model_InternalDiameterColumn] = global::System.Convert.DBNull; }
+            public bool IsModel_WallThicknessNull() { return this.IsNull(this.tableProbePartNumber.Model_WallThicknessColumn); }
+            public void SetModel_WallThicknessNull() { this[this.tableProbePartNumber.Model_WallThicknessColumn] = global::System.Convert.DBNull; }
+            public bool IsModel_ProbeMaterialNull() { return this.IsNull(this.tableProbePartNumber.Model_ProbeMaterialColumn); }
+            public void SetModel_ProbeMaterialNull() { this[this.tableProbePartNumber.Model_ProbeMaterialColumn] = global::System.Convert.DBNull; }
+            public bool IsModel_IsoValveNull() { return this.IsNull(this.tableProbePartNumber.Model_IsoValveColumn); }
+            public void SetModel_IsoValveNull() { this[this.tableProbePartNumber.Model_IsoValveColumn] = global::System.Convert.DBNull; }
+            public bool IsModel_PipeMaterialNull() { return this.IsNull(this.tableProbePartNumber.Model_PipeMaterialColumn); }
+            public void SetModel_PipeMaterialNull() { this[this.tableProbePartNumber.Model_PipeMaterialColumn] = global::System.Convert.DBNull; }
+            public bool IsModel_DPConnectionNull() { return this.IsNull(this.tableProbePartNumber.Model_DPConnectionColumn); }
+            public void SetModel_DPConnectionNull() { this[this.tableProbePartNumber.Model_DPConnectionColumn] = global::System.Convert.DBNull; }
+            public bool IsModel_FlangeNull() { return this.IsNull(this.tableProbePartNumber.Model_FlangeColumn); }
+            public void SetModel_FlangeNull() { this[this.tableProbePartNumber.Model_FlangeColumn] = global::System.Convert.DBNull; }
+            public bool IsFullPartNumberNull() { return this.IsNull(this.tableProbePartNumber.FullPartNumberColumn); }
+            public void SetFullPartNumberNull() { this[this.tableProbePartNumber.FullPartNumberColumn] = global::System.Convert.DBNull; }
+            public bool IsAdditionalPartNumberInfoNull() { return this.IsNull(this.tableProbePartNumber.AdditionalPartNumberInfoColumn); }
+            public void SetAdditionalPartNumberInfoNull() { this[this.tableProbePartNumber.AdditionalPartNumberInfoColumn] = global::System.Convert.DBNull; }
+            public bool IsModel_DescriptionHTMLNull() { return this.IsNull(this.tableProbePartNumber.Model_DescriptionHTMLColumn); }
+            public void SetModel_DescriptionHTMLNull() { this[this.tableProbePartNumber.Model_DescriptionHTMLColumn] = global::System.Convert.DBNull; }
+            public bool IsEstimatedMassNull() { return this.IsNull(this.tableProbePartNumber.EstimatedMassColumn); }
+            public void SetEstimatedMassNull() { this[this.tableProbePartNumber.EstimatedMassColumn] = global::System.Convert.DBNull; }
+            public bool IsQuotationNotesNull() { return this.IsNull(this.tableProbePartNumber.QuotationNotesColumn); }
+            public void SetQuotationNotesNull() { this[this.tableProbePartNumber.QuotationNotesColumn] = global::System.Convert.DBNull; }
+            public bool IsCalculationNotesNull() { return this.IsNull(this.tableProbePartNumber.CalculationNotesColumn); }
+            public void SetCalculationNotesNull() { this[this.tableProbePartNumber.CalculationNotesColumn] = global::System.Convert.DBNull; }
+            public bool IsSpecificationNotesNull() { return this.IsNull(this.tableProbePartNumber.SpecificationNotesColumn); }
+            public void SetSpecificationNotesNull() { this[this.tableProbePartNumber.SpecificationNotesColumn] = global::System.Convert.DBNull; }
+            public bool IsPrivateNotesNull() { return this.IsNull(this.tableProbePartNumber.PrivateNotesColumn); }
+            public void SetPrivateNotesNull() { this[this.tableProbePartNumber.PrivateNotesColumn] = global::System.Convert.DBNull; }
+            public bool IsCostPriceNull() { return this.IsNull(this.tableProbePartNumber.CostPriceColumn); }
+            public void SetCostPriceNull() { this[this.tableProbePartNumber.CostPriceColumn] = global::System.Convert.DBNull; }
+            public bool IsListPriceNull() { return this.IsNull(this.tableProbePartNumber.ListPriceColumn); }
+            public void SetListPriceNull() { this[this.tableProbePartNumber.ListPriceColumn] = global::System.Convert.DBNull; }
+            public bool IsDiscountNull() { return this.IsNull(this.tableProbePartNumber.DiscountColumn); }
+            public void SetDiscountNull() { this[this.tableProbePartNumber.DiscountColumn] = global::System.Convert.DBNull; }
+            public bool IsSellPriceNull() { return this.IsNull(this.tableProbePartNumber.SellPriceColumn); }
+            public void SetSellPriceNull() { this[this.tableProbePartNumber.SellPriceColumn] = global::System.Convert.DBNull; }
+            public bool IsComputationMessagesNull() { return this.IsNull(this.tableProbePartNumber.ComputationMessagesColumn); }
+            public void SetComputationMessagesNull() { this[this.tableProbePartNumber.ComputationMessagesColumn] = global::System.Convert.DBNull; }
+            public bool IsErrorMessagesNull() { return this.IsNull(this.tableProbePartNumber.ErrorMessagesColumn); }
+            public void SetErrorMessagesNull() { this[this.tableProbePartNumber.ErrorMessagesColumn] = global::System.Convert.DBNull; }
+            public bool IsWarningMessagesNull() { return this.IsNull(this.tableProbePartNumber.WarningMessagesColumn); }
+            public void SetWarningMessagesNull() { this[this.tableProbePartNumber.WarningMessagesColumn] = global::System.Convert.DBNull; }
+            public bool IsInfoMessagesNull() { return this.IsNull(this.tableProbePartNumber.InfoMessagesColumn); }
+            public void SetInfoMessagesNull() { this[this.tableProbePartNumber.InfoMessagesColumn] = global::System.Convert.DBNull; }
         }
     }
 }

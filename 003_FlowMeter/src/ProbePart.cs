@@ -84,10 +84,6 @@ namespace FlowMeter
         {
             public const string PartNumberSeparator = "-";
             public const string WallThicknessSeparator = "/";
-            public const string Orientation_Horizontal = "HS";
-            public const string Orientation_Vertical = "VS";
-
-            private ProbePart.ProbePartNumberDataTable tableProbePartNumber;
 
             public bool IsFluidSelected(bool bDontCheckPercentage)
             {
