@@ -38,6 +38,7 @@ namespace FlowMeter
         ModelNo_Pressure_TooHigh = 8L,
         ModelNo_RequiresFlange = 0x20L,
         ModelNo_Temperature_TooHigh = 0x10L,
-        NoConstraint = 0x80000000L
+        NoConstraint = 0x80000000L,
+        NoError = NoConstraint
     }
 }
