@@ -23,6 +23,17 @@ namespace FlowMeter
         Others = 0x70,
         PipeFittings = 8,
         Temperature = 0x10,
-        Thread = 2
+        Thread = 2,
+        undefined = Empty,
+        Group_All = All,
+        Orientations = Orientation,
+        Units = Thread,
+        Heads = Head,
+        Connection = Head,
+        PipeFittingMatl = PipeFittings,
+        PipeFittingType = PipeFittings,
+        InstrumentationGauges = Gauges,
+        PipePaints = Others,
+        Other = Others
     }
 }

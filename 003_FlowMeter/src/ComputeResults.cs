@@ -24,6 +24,14 @@ namespace FlowMeter
         /// 240 is 0xF0: Failed, NoUpdate, PartialCompute and Updated.
         /// </summary>
         ResultsMask = 240,
-        Updated = 0x80
+        Updated = 0x80,
+        ErrorFlags = ResultsMask,
+        Success = Updated,
+        ModelOptimised = Updated,
+        ModelFailed = PartialCompute,
+        UnacceptableInputs = Failed,
+        InvalidInputParams = Failed,
+        InvalidProbeGeometry = Failed,
+        UpdateCMListMessage = InputKFactorChanged
     }
 }

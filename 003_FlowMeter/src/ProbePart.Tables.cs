@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.IO.Compression;
+using System.Text;
 using CustomItems;
 
 namespace FlowMeter
@@ -83,6 +84,68 @@ namespace FlowMeter
                 return typeof(TRow);
             }
         }
+
+        #region Accessories of the parts
+
+        /// <summary>
+        /// Appends "-" and the code of each of the part's accessories of the group, in order (all
+        /// of them when no catalogue is given).
+        /// </summary>
+        public void GetStringFromAccessoryPartNumbers(ProbePartNumberRow row, StringBuilder sbPN, AccessoryGroupNumber grp, ProbeData.AccessoryDataDataTable dt)
+        {
+            foreach (AccessoriesRow rwA in row.GetAccessoriesRowsInOrder(dt == null ? AccessoryGroupNumber.All : grp, dt))
+                sbPN.AppendFormat("{0}{1}", ProbePartNumberRow.PartNumberSeparator, rwA.AccessoryCode);
+        }
+
+        /// <summary>
+        /// Sets the part's accessories of the group to the catalogue codes in the text (separated
+        /// by "-", ",", ";" or spaces); codes the catalogue or the group lacks are left out. True
+        /// when the part's accessories changed.
+        /// </summary>
+        public bool SetAccessoriesFromTextString(ProbePartNumberRow row, string text, AccessoryGroupNumber grp, ProbeData.AccessoryDataDataTable dt)
+        {
+            List<ProbeData.AccessoryDataRow> wanted = new List<ProbeData.AccessoryDataRow>();
+            foreach (string code in (text ?? string.Empty).Split(new char[] { '-', ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                ProbeData.AccessoryDataRow rwA = dt.GetAccessory(code);
+                if (rwA != null && ((int)grp & rwA.Group) > 0 && !wanted.Contains(rwA))
+                    wanted.Add(rwA);
+            }
+            bool changed = false;
+            foreach (AccessoriesRow existing in row.GetAccessoriesRowsInOrder(grp, dt))
+            {
+                if (wanted.Remove(dt.GetAccessory(existing.AccessoryCode)))
+                    continue;
+                existing.Delete();
+                changed = true;
+            }
+            foreach (ProbeData.AccessoryDataRow rwA in wanted)
+            {
+                AccessoriesRow added = Accessories.NewAccessoriesRow();
+                added.SetNewRow(row, rwA, dt);
+                Accessories.AddAccessoriesRow(added);
+                changed = true;
+            }
+            return changed;
+        }
+
+        /// <summary>
+        /// False, with the codes in errTxt, when a part has accessories that the catalogue does not
+        /// hold; true when the accessory checks are overridden.
+        /// </summary>
+        public bool CheckAccessories(ProbeData.AccessoryDataDataTable dt, bool bOverride, ref string errTxt)
+        {
+            if (bOverride)
+                return true;
+            List<string> unknown = new List<string>();
+            foreach (AccessoriesRow row in Accessories)
+                if (row.RowState != DataRowState.Deleted && dt.GetAccessory(row.AccessoryCode) == null && !unknown.Contains(row.AccessoryCode))
+                    unknown.Add(row.AccessoryCode);
+            errTxt = string.Join(", ", unknown.ToArray());
+            return unknown.Count == 0;
+        }
+
+        #endregion
 
         #region ProbePartNumber
 
@@ -240,6 +303,38 @@ namespace FlowMeter
                         table.Rows.Add(copy);
                     }
                 }
+            }
+
+            /// <summary>
+            /// Writes the chosen model, materials, valve, DP connection and flange (and, when asked,
+            /// the accessories) into Model_DescriptionHTML as an HTML list of their names.
+            /// </summary>
+            public void UpdateModelDescriptionHTML(ProbeData dsModels, bool bBeginEndEdit, bool bIncludeAccessories)
+            {
+                StringBuilder sb = new StringBuilder();
+                AddName(sb, IsModel_ModelCodeNull() ? null : dsModels.ModelData.GetModel(Model_ModelCode));
+                AddName(sb, IsModel_ProbeMaterialNull() ? null : (ProbeData.CatalogueRow)dsModels.MaterialData.Rows.Find(Model_ProbeMaterial));
+                AddName(sb, IsModel_IsoValveNull() ? null : dsModels.IsoValveData.GetIsoValve(Model_IsoValve));
+                AddName(sb, IsModel_PipeMaterialNull() ? null : (ProbeData.CatalogueRow)dsModels.MaterialData.Rows.Find(Model_PipeMaterial));
+                AddName(sb, IsModel_DPConnectionNull() ? null : dsModels.DPConnData.GetDPConn(Model_DPConnection));
+                AddName(sb, IsModel_FlangeNull() ? null : dsModels.FlangeData.GetFlange(Model_Flange));
+                if (bIncludeAccessories)
+                    foreach (AccessoriesRow rwA in GetAccessoriesRowsInOrder(AccessoryGroupNumber.All, dsModels.AccessoryData))
+                        AddName(sb, dsModels.AccessoryData.GetAccessory(rwA.AccessoryCode));
+                string html = sb.Length == 0 ? string.Empty : "<ul>" + sb + "</ul>";
+                if (!IsModel_DescriptionHTMLNull() && Model_DescriptionHTML == html)
+                    return;
+                if (bBeginEndEdit)
+                    BeginEdit();
+                Model_DescriptionHTML = html;
+                if (bBeginEndEdit)
+                    EndEdit();
+            }
+
+            private static void AddName(StringBuilder sb, ProbeData.CatalogueRow row)
+            {
+                if (row != null)
+                    sb.AppendFormat("<li>{0}</li>", System.Net.WebUtility.HtmlEncode(row.ShortName));
             }
 
             /// <summary>Converts the lengths the user entered to the new length units.</summary>
