@@ -25,10 +25,14 @@ namespace FlowMeter
         /// </summary>
         ResultsMask = 240,
         Updated = 0x80,
-        ErrorFlags = ResultsMask,
+        /// <summary>
+        /// Within ErrorFlags a result is UnacceptableInputs (Failed) or computed, whether fully
+        /// (ModelOptimised) or partly (ModelFailed): the flags do not tell those two apart.
+        /// </summary>
+        ErrorFlags = Failed,
         Success = Updated,
-        ModelOptimised = Updated,
-        ModelFailed = PartialCompute,
+        ModelOptimised = Empty,
+        ModelFailed = Empty,
         UnacceptableInputs = Failed,
         InvalidInputParams = Failed,
         InvalidProbeGeometry = Failed,

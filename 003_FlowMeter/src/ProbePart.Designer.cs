@@ -584,9 +584,9 @@ namespace FlowMeter {
                 this.columnUserLV.AllowDBNull = false;
                 this.columnUserLV.DefaultValue = false;
                 this.columnDPUnits.AllowDBNull = false;
-                this.columnDPUnits.DefaultValue = "mbar [A]";
+                this.columnDPUnits.DefaultValue = "mbar";
                 this.columnPressureLossOutputUnits.AllowDBNull = false;
-                this.columnPressureLossOutputUnits.DefaultValue = "bar [A]";
+                this.columnPressureLossOutputUnits.DefaultValue = "mbar";
                 this.columnUserUnsupportedLength.AllowDBNull = false;
                 this.columnUserUnsupportedLength.DefaultValue = false;
                 this.columnUserInsertedLength.AllowDBNull = false;
