@@ -191,7 +191,7 @@ namespace JalvoRio
 
         public override string TooltipCaption()
         {
-            return string.Format(JalvoRio.Properties.Resources.ProbeDataTooltipCaption, DocName);
+            return string.Format(JalvoRio.Properties.Resources.ProbeDocumentTooltipCaption, DocName);
         }
 
         public override string TooltipText()
