@@ -35,7 +35,7 @@ namespace FlowMeter
             Relations.Add("FK_ProbePartNumber_Options", ProbePartNumber.PKColumn, Accessories.ProbePartNumberColumn);
             Relations.Add("FK_ProbePartNumber_Fluids", ProbePartNumber.PKColumn, Fluids.ProbePartNumberColumn);
             Relations.Add("FK_ProbePartNumber_ItemKeys", ProbePartNumber.PKColumn, ItemKeys.ProbePartNumberColumn);
-            Relations.Add("CheckList", ProbePartNumber.PKColumn, CheckList.ProbePartNumberColumn);
+            Relations.Add("FK_ProbePartNumber_CheckList", ProbePartNumber.PKColumn, CheckList.ProbePartNumberColumn);
         }
 
         protected ProbePart(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
@@ -67,6 +67,12 @@ namespace FlowMeter
             protected DataColumn Add(string name, Type type)
             {
                 return Columns.Add(name, type);
+            }
+
+            /// <summary>The primary key, named after the table so that the file's schema keeps the keys apart.</summary>
+            protected void Key(params DataColumn[] columns)
+            {
+                Constraints.Add(new UniqueConstraint(TableName + "Key", columns, true));
             }
 
             protected override DataTable CreateInstance()
@@ -249,7 +255,7 @@ namespace FlowMeter
 
             public CheckListRow[] GetCheckListRows()
             {
-                return (CheckListRow[])GetChildRows("CheckList");
+                return (CheckListRow[])GetChildRows("FK_ProbePartNumber_CheckList");
             }
 
             /// <summary>True when the part has one of the accessories (codes separated by ";").</summary>
@@ -270,18 +276,15 @@ namespace FlowMeter
             /// <summary>Makes this part a copy of the other one, with copies of its accessories, fluids, keys and check list.</summary>
             public void CloneFrom(ProbePartNumberRow source)
             {
-                Guid pk = PK;
-                int index = DisplayIndex;
                 CopyColumns(source);
-                PK = pk;
-                DisplayIndex = index;
                 CopyChildRows(source);
             }
 
+            /// <summary>Copies every value but the part's key and place in the list.</summary>
             internal void CopyColumns(ProbePartNumberRow source)
             {
                 foreach (DataColumn column in Table.Columns)
-                    if (source.Table.Columns.Contains(column.ColumnName))
+                    if (column != tableProbePartNumber.PKColumn && column != tableProbePartNumber.DisplayIndexColumn)
                         this[column] = source[column.ColumnName];
             }
 
@@ -411,7 +414,7 @@ namespace FlowMeter
             public AccessoriesDataTable()
                 : base("Accessories")
             {
-                PrimaryKey = new DataColumn[] { Add("PK", typeof(Guid)) };
+                Key(Add("PK", typeof(Guid)));
                 ProbePartNumberColumn = Add("ProbePartNumber", typeof(Guid));
                 Add("AccessoryCode", typeof(string));
                 Add("DisplayIndex", typeof(int));
@@ -497,7 +500,7 @@ namespace FlowMeter
             public FluidsDataTable()
                 : base("Fluids")
             {
-                PrimaryKey = new DataColumn[] { Add("PK", typeof(Guid)) };
+                Key(Add("PK", typeof(Guid)));
                 ProbePartNumberColumn = Add("ProbePartNumber", typeof(Guid));
                 DisplayIndexColumn = Add("DisplayIndex", typeof(int));
                 FluidColumn = Add("Fluid", typeof(string));
@@ -737,7 +740,7 @@ namespace FlowMeter
             public DocumentsDataTable()
                 : base("Documents")
             {
-                PrimaryKey = new DataColumn[] { Add("PK", typeof(Guid)) };
+                Key(Add("PK", typeof(Guid)));
                 DocTitleColumn = Add("DocTitle", typeof(string));
                 Add("DocType", typeof(string));
                 Add("DocGroup", typeof(int));
@@ -807,7 +810,7 @@ namespace FlowMeter
                 : base("CheckList")
             {
                 ProbePartNumberColumn = Add("ProbePartNumber", typeof(Guid));
-                PrimaryKey = new DataColumn[] { ProbePartNumberColumn, Add("Index", typeof(int)) };
+                Key(ProbePartNumberColumn, Add("Index", typeof(int)));
                 Add("ShortName", typeof(string));
                 Add("Ticked", typeof(bool));
             }
@@ -893,17 +896,22 @@ namespace FlowMeter
 
         #region FileProperties
 
-        public class FilePropertiesDataTable : PartTable<DataRow>
+        public class FilePropertiesDataTable : DataTable
         {
             public FilePropertiesDataTable()
                 : base("FileProperties")
             {
-                Add("CreatedBy", typeof(string));
-                Add("CreatedOn", typeof(DateTime));
-                Add("LastSavedBy", typeof(string));
-                Add("LastSavedOn", typeof(DateTime));
-                Add("Version", typeof(string));
-                Add("LastUpdated", typeof(int));
+                Columns.Add("CreatedBy", typeof(string));
+                Columns.Add("CreatedOn", typeof(DateTime));
+                Columns.Add("LastSavedBy", typeof(string));
+                Columns.Add("LastSavedOn", typeof(DateTime));
+                Columns.Add("Version", typeof(string));
+                Columns.Add("LastUpdated", typeof(int));
+            }
+
+            protected override DataTable CreateInstance()
+            {
+                return new FilePropertiesDataTable();
             }
 
             /// <summary>The one row of a new file: created now by the current user.</summary>

@@ -251,6 +251,179 @@ namespace FlowMeter {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public event ProbePartNumberViewRowChangeEventHandler ProbePartNumberViewRowDeleted;
 
+            public global::System.Data.DataColumn PKColumn { get { return this.columnPK; } }
+            public global::System.Data.DataColumn DisplayIndexColumn { get { return this.columnDisplayIndex; } }
+            public global::System.Data.DataColumn FluidNameColumn { get { return this.columnFluidName; } }
+            public global::System.Data.DataColumn FluidCategoryStrColumn { get { return this.columnFluidCategoryStr; } }
+            public global::System.Data.DataColumn FluidDescriptionColumn { get { return this.columnFluidDescription; } }
+            public global::System.Data.DataColumn OperatingPressureColumn { get { return this.columnOperatingPressure; } }
+            public global::System.Data.DataColumn OperatingPressureUnitsColumn { get { return this.columnOperatingPressureUnits; } }
+            public global::System.Data.DataColumn OperatingPressureBarAColumn { get { return this.columnOperatingPressureBarA; } }
+            public global::System.Data.DataColumn OperatingTemperatureColumn { get { return this.columnOperatingTemperature; } }
+            public global::System.Data.DataColumn OperatingTemperatureUnitsColumn { get { return this.columnOperatingTemperatureUnits; } }
+            public global::System.Data.DataColumn OperatingTemperatureDegCColumn { get { return this.columnOperatingTemperatureDegC; } }
+            public global::System.Data.DataColumn OperatingDensityColumn { get { return this.columnOperatingDensity; } }
+            public global::System.Data.DataColumn OperatingDensityUnitsColumn { get { return this.columnOperatingDensityUnits; } }
+            public global::System.Data.DataColumn OperatingDensityAsPerUserColumn { get { return this.columnOperatingDensityAsPerUser; } }
+            public global::System.Data.DataColumn OperatingDensityUnitsAsPerUserColumn { get { return this.columnOperatingDensityUnitsAsPerUser; } }
+            public global::System.Data.DataColumn OperatingViscosityColumn { get { return this.columnOperatingViscosity; } }
+            public global::System.Data.DataColumn OperatingViscosityUnitsColumn { get { return this.columnOperatingViscosityUnits; } }
+            public global::System.Data.DataColumn ZFactorColumn { get { return this.columnZFactor; } }
+            public global::System.Data.DataColumn UserZFactorColumn { get { return this.columnUserZFactor; } }
+            public global::System.Data.DataColumn MeterMaxFlowColumn { get { return this.columnMeterMaxFlow; } }
+            public global::System.Data.DataColumn MeterMaxFlowUnitsColumn { get { return this.columnMeterMaxFlowUnits; } }
+            public global::System.Data.DataColumn MaximumFlowColumn { get { return this.columnMaximumFlow; } }
+            public global::System.Data.DataColumn MaximumFlowUnitsColumn { get { return this.columnMaximumFlowUnits; } }
+            public global::System.Data.DataColumn NormalFlowColumn { get { return this.columnNormalFlow; } }
+            public global::System.Data.DataColumn NormalFlowUnitsColumn { get { return this.columnNormalFlowUnits; } }
+            public global::System.Data.DataColumn MinimumFlowColumn { get { return this.columnMinimumFlow; } }
+            public global::System.Data.DataColumn MinimumFlowUnitsColumn { get { return this.columnMinimumFlowUnits; } }
+            public global::System.Data.DataColumn PipeIsCircularColumn { get { return this.columnPipeIsCircular; } }
+            public global::System.Data.DataColumn PipeDiameterOrHeightColumn { get { return this.columnPipeDiameterOrHeight; } }
+            public global::System.Data.DataColumn PipeDiameterOrHeightUnitsColumn { get { return this.columnPipeDiameterOrHeightUnits; } }
+            public global::System.Data.DataColumn PipeRectangularWidthColumn { get { return this.columnPipeRectangularWidth; } }
+            public global::System.Data.DataColumn PipeRectangularWidthUnitsColumn { get { return this.columnPipeRectangularWidthUnits; } }
+            public global::System.Data.DataColumn PipeOutsideMeasurementColumn { get { return this.columnPipeOutsideMeasurement; } }
+            public global::System.Data.DataColumn PipeOutsideMeasurementUnitsColumn { get { return this.columnPipeOutsideMeasurementUnits; } }
+            public global::System.Data.DataColumn PipeWallThicknessColumn { get { return this.columnPipeWallThickness; } }
+            public global::System.Data.DataColumn PipeWallThicknessUnitsColumn { get { return this.columnPipeWallThicknessUnits; } }
+            public global::System.Data.DataColumn PipeSOColumn { get { return this.columnPipeSO; } }
+            public global::System.Data.DataColumn PipeSOUnitsColumn { get { return this.columnPipeSOUnits; } }
+            public global::System.Data.DataColumn UserSOColumn { get { return this.columnUserSO; } }
+            public global::System.Data.DataColumn PipeLVColumn { get { return this.columnPipeLV; } }
+            public global::System.Data.DataColumn PipeLVUnitsColumn { get { return this.columnPipeLVUnits; } }
+            public global::System.Data.DataColumn UserLVColumn { get { return this.columnUserLV; } }
+            public global::System.Data.DataColumn DPatMeterMaxColumn { get { return this.columnDPatMeterMax; } }
+            public global::System.Data.DataColumn DPatMaxColumn { get { return this.columnDPatMax; } }
+            public global::System.Data.DataColumn DPatNormalColumn { get { return this.columnDPatNormal; } }
+            public global::System.Data.DataColumn DPatMinColumn { get { return this.columnDPatMin; } }
+            public global::System.Data.DataColumn DPUnitsColumn { get { return this.columnDPUnits; } }
+            public global::System.Data.DataColumn PressureLossatMeterMaxColumn { get { return this.columnPressureLossatMeterMax; } }
+            public global::System.Data.DataColumn PressureLossatMaxColumn { get { return this.columnPressureLossatMax; } }
+            public global::System.Data.DataColumn PressureLossAtNormalColumn { get { return this.columnPressureLossAtNormal; } }
+            public global::System.Data.DataColumn PressureLossAtMinColumn { get { return this.columnPressureLossAtMin; } }
+            public global::System.Data.DataColumn PressureLossOutputUnitsColumn { get { return this.columnPressureLossOutputUnits; } }
+            public global::System.Data.DataColumn UnsupportedLengthColumn { get { return this.columnUnsupportedLength; } }
+            public global::System.Data.DataColumn UserUnsupportedLengthColumn { get { return this.columnUserUnsupportedLength; } }
+            public global::System.Data.DataColumn InsertedLengthColumn { get { return this.columnInsertedLength; } }
+            public global::System.Data.DataColumn UserInsertedLengthColumn { get { return this.columnUserInsertedLength; } }
+            public global::System.Data.DataColumn RetractedLengthColumn { get { return this.columnRetractedLength; } }
+            public global::System.Data.DataColumn UserRetractedLengthColumn { get { return this.columnUserRetractedLength; } }
+            public global::System.Data.DataColumn LengthOutputUnitsColumn { get { return this.columnLengthOutputUnits; } }
+            public global::System.Data.DataColumn MeterMaxVColumn { get { return this.columnMeterMaxV; } }
+            public global::System.Data.DataColumn MaxVColumn { get { return this.columnMaxV; } }
+            public global::System.Data.DataColumn NormalVColumn { get { return this.columnNormalV; } }
+            public global::System.Data.DataColumn MinimumVColumn { get { return this.columnMinimumV; } }
+            public global::System.Data.DataColumn CriticalVHColumn { get { return this.columnCriticalVH; } }
+            public global::System.Data.DataColumn CriticalVLColumn { get { return this.columnCriticalVL; } }
+            public global::System.Data.DataColumn VelocityOutputUnitsColumn { get { return this.columnVelocityOutputUnits; } }
+            public global::System.Data.DataColumn KFactorColumn { get { return this.columnKFactor; } }
+            public global::System.Data.DataColumn UserKFactorColumn { get { return this.columnUserKFactor; } }
+            public global::System.Data.DataColumn MaxDPColumn { get { return this.columnMaxDP; } }
+            public global::System.Data.DataColumn Model_ModelCodeColumn { get { return this.columnModel_ModelCode; } }
+            public global::System.Data.DataColumn Model_ModelCodeShortNameColumn { get { return this.columnModel_ModelCodeShortName; } }
+            public global::System.Data.DataColumn Model_ModelCodeLongDescriptionColumn { get { return this.columnModel_ModelCodeLongDescription; } }
+            public global::System.Data.DataColumn Model_ModelCodeMaxTemperature_degCColumn { get { return this.columnModel_ModelCodeMaxTemperature_degC; } }
+            public global::System.Data.DataColumn Model_ModelCodeMaxPressure_barGColumn { get { return this.columnModel_ModelCodeMaxPressure_barG; } }
+            public global::System.Data.DataColumn Model_InternalDiameterColumn { get { return this.columnModel_InternalDiameter; } }
+            public global::System.Data.DataColumn Model_WallThicknessColumn { get { return this.columnModel_WallThickness; } }
+            public global::System.Data.DataColumn Model_ProbeMaterialColumn { get { return this.columnModel_ProbeMaterial; } }
+            public global::System.Data.DataColumn Model_ProbeMaterialShortNameColumn { get { return this.columnModel_ProbeMaterialShortName; } }
+            public global::System.Data.DataColumn Model_ProbeMaterialLongDescriptionColumn { get { return this.columnModel_ProbeMaterialLongDescription; } }
+            public global::System.Data.DataColumn Model_IsoValveColumn { get { return this.columnModel_IsoValve; } }
+            public global::System.Data.DataColumn Model_IsoValveShortNameColumn { get { return this.columnModel_IsoValveShortName; } }
+            public global::System.Data.DataColumn Model_IsoValveLongDescriptionColumn { get { return this.columnModel_IsoValveLongDescription; } }
+            public global::System.Data.DataColumn Model_PipeMaterialColumn { get { return this.columnModel_PipeMaterial; } }
+            public global::System.Data.DataColumn Model_PipeMaterialShortNameColumn { get { return this.columnModel_PipeMaterialShortName; } }
+            public global::System.Data.DataColumn Model_PipeMaterialLongDescriptionColumn { get { return this.columnModel_PipeMaterialLongDescription; } }
+            public global::System.Data.DataColumn Model_DPConnectionColumn { get { return this.columnModel_DPConnection; } }
+            public global::System.Data.DataColumn Model_DPConnectionShortNameColumn { get { return this.columnModel_DPConnectionShortName; } }
+            public global::System.Data.DataColumn Model_DPConnectionLongDescriptionColumn { get { return this.columnModel_DPConnectionLongDescription; } }
+            public global::System.Data.DataColumn Model_FlangeColumn { get { return this.columnModel_Flange; } }
+            public global::System.Data.DataColumn Model_FlangeShortNameColumn { get { return this.columnModel_FlangeShortName; } }
+            public global::System.Data.DataColumn FullPartNumberColumn { get { return this.columnFullPartNumber; } }
+            public global::System.Data.DataColumn QuantityColumn { get { return this.columnQuantity; } }
+            public global::System.Data.DataColumn EstimatedMassColumn { get { return this.columnEstimatedMass; } }
+            public global::System.Data.DataColumn EstimatedMassUnitsColumn { get { return this.columnEstimatedMassUnits; } }
+            public global::System.Data.DataColumn DrawingRefColumn { get { return this.columnDrawingRef; } }
+            public global::System.Data.DataColumn QuotationNotesColumn { get { return this.columnQuotationNotes; } }
+            public global::System.Data.DataColumn CalculationNotesColumn { get { return this.columnCalculationNotes; } }
+            public global::System.Data.DataColumn SpecificationNotesColumn { get { return this.columnSpecificationNotes; } }
+            public global::System.Data.DataColumn PrivateNotesColumn { get { return this.columnPrivateNotes; } }
+            public global::System.Data.DataColumn CostPriceColumn { get { return this.columnCostPrice; } }
+            public global::System.Data.DataColumn ListPriceColumn { get { return this.columnListPrice; } }
+            public global::System.Data.DataColumn DiscountColumn { get { return this.columnDiscount; } }
+            public global::System.Data.DataColumn SellPriceColumn { get { return this.columnSellPrice; } }
+            public global::System.Data.DataColumn TotalSellPriceColumn { get { return this.columnTotalSellPrice; } }
+            public global::System.Data.DataColumn ComputationMessagesColumn { get { return this.columnComputationMessages; } }
+            public global::System.Data.DataColumn ErrorMessagesColumn { get { return this.columnErrorMessages; } }
+            public global::System.Data.DataColumn WarningMessagesColumn { get { return this.columnWarningMessages; } }
+            public global::System.Data.DataColumn InfoMessagesColumn { get { return this.columnInfoMessages; } }
+            public global::System.Data.DataColumn Image_FlowGraphColumn { get { return this.columnImage_FlowGraph; } }
+            public global::System.Data.DataColumn Image_ModelColumn { get { return this.columnImage_Model; } }
+            public global::System.Data.DataColumn Image_DPConnectionColumn { get { return this.columnImage_DPConnection; } }
+            public global::System.Data.DataColumn Image_IsoValveColumn { get { return this.columnImage_IsoValve; } }
+            public global::System.Data.DataColumn GA_FileNameColumn { get { return this.columnGA_FileName; } }
+            public global::System.Data.DataColumn GA_NeckLengthColumn { get { return this.columnGA_NeckLength; } }
+            public global::System.Data.DataColumn GA_EndSupportColumn { get { return this.columnGA_EndSupport; } }
+            public global::System.Data.DataColumn GA_LengthUnitsColumn { get { return this.columnGA_LengthUnits; } }
+
+            public event ProbePartNumberViewRowChangeEventHandler ProbePartNumberViewRowChanging;
+            public event ProbePartNumberViewRowChangeEventHandler ProbePartNumberViewRowChanged;
+            public event ProbePartNumberViewRowChangeEventHandler ProbePartNumberViewRowDeleting;
+
+            public ProbePartNumberViewDataTable() {
+                this.TableName = "ProbePartNumberView";
+                this.BeginInit();
+                this.InitClass();
+                this.EndInit();
+            }
+
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count { get { return this.Rows.Count; } }
+
+            public ProbePartNumberViewRow this[int index] { get { return ((ProbePartNumberViewRow)(this.Rows[index])); } }
+
+            public ProbePartNumberViewRow NewProbePartNumberViewRow() {
+                return ((ProbePartNumberViewRow)(this.NewRow()));
+            }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
+                return new ProbePartNumberViewRow(builder);
+            }
+
+            protected override global::System.Type GetRowType() {
+                return typeof(ProbePartNumberViewRow);
+            }
+
+            protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanged(e);
+                if ((this.ProbePartNumberViewRowChanged != null)) {
+                    this.ProbePartNumberViewRowChanged(this, new ProbePartNumberViewRowChangeEvent(((ProbePartNumberViewRow)(e.Row)), e.Action));
+                }
+            }
+
+            protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowChanging(e);
+                if ((this.ProbePartNumberViewRowChanging != null)) {
+                    this.ProbePartNumberViewRowChanging(this, new ProbePartNumberViewRowChangeEvent(((ProbePartNumberViewRow)(e.Row)), e.Action));
+                }
+            }
+
+            protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleted(e);
+                if ((this.ProbePartNumberViewRowDeleted != null)) {
+                    this.ProbePartNumberViewRowDeleted(this, new ProbePartNumberViewRowChangeEvent(((ProbePartNumberViewRow)(e.Row)), e.Action));
+                }
+            }
+
+            protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
+                base.OnRowDeleting(e);
+                if ((this.ProbePartNumberViewRowDeleting != null)) {
+                    this.ProbePartNumberViewRowDeleting(this, new ProbePartNumberViewRowChangeEvent(((ProbePartNumberViewRow)(e.Row)), e.Action));
+                }
+            }
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
             public void AddProbePartNumberViewRow(ProbePartNumberViewRow row) {
@@ -530,6 +703,514 @@ namespace FlowMeter {
                 this.columnGA_EndSupport = base.Columns["GA_EndSupport"];
                 this.columnGA_LengthUnits = base.Columns["GA_LengthUnits"];
             }
+        }
+
+        public delegate void ProbePartNumberViewRowChangeEventHandler(object sender, ProbePartNumberViewRowChangeEvent e);
+
+        public class ProbePartNumberViewRowChangeEvent : global::System.EventArgs {
+            public ProbePartNumberViewRowChangeEvent(ProbePartNumberViewRow row, global::System.Data.DataRowAction action) {
+                this.Row = row;
+                this.Action = action;
+            }
+            public ProbePartNumberViewRow Row { get; private set; }
+            public global::System.Data.DataRowAction Action { get; private set; }
+        }
+
+        public partial class ProbePartNumberViewRow : global::System.Data.DataRow {
+            private ProbePartNumberViewDataTable tableProbePartNumberView;
+
+            internal ProbePartNumberViewRow(global::System.Data.DataRowBuilder rb) :
+                    base(rb) {
+                this.tableProbePartNumberView = ((ProbePartNumberViewDataTable)(this.Table));
+            }
+
+            /// <summary>The column's value; a DBNull one is a StrongTypingException.</summary>
+            private object NotNull(global::System.Data.DataColumn column) {
+                if (this.IsNull(column))
+                    throw new global::System.Data.StrongTypingException(string.Format("The value for column '{0}' in table 'ProbePartNumberView' is DBNull.", column.ColumnName), null);
+                return this[column];
+            }
+
+            public global::System.Guid PK {
+                get { return ((global::System.Guid)(this[this.tableProbePartNumberView.PKColumn])); }
+                set { this[this.tableProbePartNumberView.PKColumn] = value; }
+            }
+            public int DisplayIndex {
+                get { return ((int)(this[this.tableProbePartNumberView.DisplayIndexColumn])); }
+                set { this[this.tableProbePartNumberView.DisplayIndexColumn] = value; }
+            }
+            public string FluidName {
+                get { return ((string)(this[this.tableProbePartNumberView.FluidNameColumn])); }
+                set { this[this.tableProbePartNumberView.FluidNameColumn] = value; }
+            }
+            public string FluidCategoryStr {
+                get { return ((string)(this[this.tableProbePartNumberView.FluidCategoryStrColumn])); }
+                set { this[this.tableProbePartNumberView.FluidCategoryStrColumn] = value; }
+            }
+            public string FluidDescription {
+                get { return ((string)(this[this.tableProbePartNumberView.FluidDescriptionColumn])); }
+                set { this[this.tableProbePartNumberView.FluidDescriptionColumn] = value; }
+            }
+            public double OperatingPressure {
+                get { return ((double)(this[this.tableProbePartNumberView.OperatingPressureColumn])); }
+                set { this[this.tableProbePartNumberView.OperatingPressureColumn] = value; }
+            }
+            public string OperatingPressureUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.OperatingPressureUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.OperatingPressureUnitsColumn] = value; }
+            }
+            public double OperatingPressureBarA {
+                get { return ((double)(this[this.tableProbePartNumberView.OperatingPressureBarAColumn])); }
+                set { this[this.tableProbePartNumberView.OperatingPressureBarAColumn] = value; }
+            }
+            public double OperatingTemperature {
+                get { return ((double)(this[this.tableProbePartNumberView.OperatingTemperatureColumn])); }
+                set { this[this.tableProbePartNumberView.OperatingTemperatureColumn] = value; }
+            }
+            public string OperatingTemperatureUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.OperatingTemperatureUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.OperatingTemperatureUnitsColumn] = value; }
+            }
+            public double OperatingTemperatureDegC {
+                get { return ((double)(this[this.tableProbePartNumberView.OperatingTemperatureDegCColumn])); }
+                set { this[this.tableProbePartNumberView.OperatingTemperatureDegCColumn] = value; }
+            }
+            public double OperatingDensity {
+                get { return ((double)(this[this.tableProbePartNumberView.OperatingDensityColumn])); }
+                set { this[this.tableProbePartNumberView.OperatingDensityColumn] = value; }
+            }
+            public string OperatingDensityUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.OperatingDensityUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.OperatingDensityUnitsColumn] = value; }
+            }
+            public double OperatingDensityAsPerUser {
+                get { return ((double)(this[this.tableProbePartNumberView.OperatingDensityAsPerUserColumn])); }
+                set { this[this.tableProbePartNumberView.OperatingDensityAsPerUserColumn] = value; }
+            }
+            public string OperatingDensityUnitsAsPerUser {
+                get { return ((string)(this[this.tableProbePartNumberView.OperatingDensityUnitsAsPerUserColumn])); }
+                set { this[this.tableProbePartNumberView.OperatingDensityUnitsAsPerUserColumn] = value; }
+            }
+            public double OperatingViscosity {
+                get { return ((double)(this[this.tableProbePartNumberView.OperatingViscosityColumn])); }
+                set { this[this.tableProbePartNumberView.OperatingViscosityColumn] = value; }
+            }
+            public string OperatingViscosityUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.OperatingViscosityUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.OperatingViscosityUnitsColumn] = value; }
+            }
+            public double ZFactor {
+                get { return ((double)(this[this.tableProbePartNumberView.ZFactorColumn])); }
+                set { this[this.tableProbePartNumberView.ZFactorColumn] = value; }
+            }
+            public bool UserZFactor {
+                get { return ((bool)(this[this.tableProbePartNumberView.UserZFactorColumn])); }
+                set { this[this.tableProbePartNumberView.UserZFactorColumn] = value; }
+            }
+            public double MeterMaxFlow {
+                get { return ((double)(this[this.tableProbePartNumberView.MeterMaxFlowColumn])); }
+                set { this[this.tableProbePartNumberView.MeterMaxFlowColumn] = value; }
+            }
+            public string MeterMaxFlowUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.MeterMaxFlowUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.MeterMaxFlowUnitsColumn] = value; }
+            }
+            public double MaximumFlow {
+                get { return ((double)(this[this.tableProbePartNumberView.MaximumFlowColumn])); }
+                set { this[this.tableProbePartNumberView.MaximumFlowColumn] = value; }
+            }
+            public string MaximumFlowUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.MaximumFlowUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.MaximumFlowUnitsColumn] = value; }
+            }
+            public double NormalFlow {
+                get { return ((double)(this[this.tableProbePartNumberView.NormalFlowColumn])); }
+                set { this[this.tableProbePartNumberView.NormalFlowColumn] = value; }
+            }
+            public string NormalFlowUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.NormalFlowUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.NormalFlowUnitsColumn] = value; }
+            }
+            public double MinimumFlow {
+                get { return ((double)(this[this.tableProbePartNumberView.MinimumFlowColumn])); }
+                set { this[this.tableProbePartNumberView.MinimumFlowColumn] = value; }
+            }
+            public string MinimumFlowUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.MinimumFlowUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.MinimumFlowUnitsColumn] = value; }
+            }
+            public bool PipeIsCircular {
+                get { return ((bool)(this[this.tableProbePartNumberView.PipeIsCircularColumn])); }
+                set { this[this.tableProbePartNumberView.PipeIsCircularColumn] = value; }
+            }
+            public double PipeDiameterOrHeight {
+                get { return ((double)(this[this.tableProbePartNumberView.PipeDiameterOrHeightColumn])); }
+                set { this[this.tableProbePartNumberView.PipeDiameterOrHeightColumn] = value; }
+            }
+            public string PipeDiameterOrHeightUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.PipeDiameterOrHeightUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.PipeDiameterOrHeightUnitsColumn] = value; }
+            }
+            public double PipeRectangularWidth {
+                get { return ((double)(this[this.tableProbePartNumberView.PipeRectangularWidthColumn])); }
+                set { this[this.tableProbePartNumberView.PipeRectangularWidthColumn] = value; }
+            }
+            public string PipeRectangularWidthUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.PipeRectangularWidthUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.PipeRectangularWidthUnitsColumn] = value; }
+            }
+            public double PipeOutsideMeasurement {
+                get { return ((double)(this[this.tableProbePartNumberView.PipeOutsideMeasurementColumn])); }
+                set { this[this.tableProbePartNumberView.PipeOutsideMeasurementColumn] = value; }
+            }
+            public string PipeOutsideMeasurementUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.PipeOutsideMeasurementUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.PipeOutsideMeasurementUnitsColumn] = value; }
+            }
+            public double PipeWallThickness {
+                get { return ((double)(this[this.tableProbePartNumberView.PipeWallThicknessColumn])); }
+                set { this[this.tableProbePartNumberView.PipeWallThicknessColumn] = value; }
+            }
+            public string PipeWallThicknessUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.PipeWallThicknessUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.PipeWallThicknessUnitsColumn] = value; }
+            }
+            public double PipeSO {
+                get { return ((double)(this[this.tableProbePartNumberView.PipeSOColumn])); }
+                set { this[this.tableProbePartNumberView.PipeSOColumn] = value; }
+            }
+            public string PipeSOUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.PipeSOUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.PipeSOUnitsColumn] = value; }
+            }
+            public bool UserSO {
+                get { return ((bool)(this[this.tableProbePartNumberView.UserSOColumn])); }
+                set { this[this.tableProbePartNumberView.UserSOColumn] = value; }
+            }
+            public double PipeLV {
+                get { return ((double)(this[this.tableProbePartNumberView.PipeLVColumn])); }
+                set { this[this.tableProbePartNumberView.PipeLVColumn] = value; }
+            }
+            public string PipeLVUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.PipeLVUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.PipeLVUnitsColumn] = value; }
+            }
+            public bool UserLV {
+                get { return ((bool)(this[this.tableProbePartNumberView.UserLVColumn])); }
+                set { this[this.tableProbePartNumberView.UserLVColumn] = value; }
+            }
+            public double DPatMeterMax {
+                get { return ((double)(this[this.tableProbePartNumberView.DPatMeterMaxColumn])); }
+                set { this[this.tableProbePartNumberView.DPatMeterMaxColumn] = value; }
+            }
+            public double DPatMax {
+                get { return ((double)(this[this.tableProbePartNumberView.DPatMaxColumn])); }
+                set { this[this.tableProbePartNumberView.DPatMaxColumn] = value; }
+            }
+            public double DPatNormal {
+                get { return ((double)(this[this.tableProbePartNumberView.DPatNormalColumn])); }
+                set { this[this.tableProbePartNumberView.DPatNormalColumn] = value; }
+            }
+            public double DPatMin {
+                get { return ((double)(this[this.tableProbePartNumberView.DPatMinColumn])); }
+                set { this[this.tableProbePartNumberView.DPatMinColumn] = value; }
+            }
+            public string DPUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.DPUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.DPUnitsColumn] = value; }
+            }
+            public double PressureLossatMeterMax {
+                get { return ((double)(this[this.tableProbePartNumberView.PressureLossatMeterMaxColumn])); }
+                set { this[this.tableProbePartNumberView.PressureLossatMeterMaxColumn] = value; }
+            }
+            public double PressureLossatMax {
+                get { return ((double)(this[this.tableProbePartNumberView.PressureLossatMaxColumn])); }
+                set { this[this.tableProbePartNumberView.PressureLossatMaxColumn] = value; }
+            }
+            public double PressureLossAtNormal {
+                get { return ((double)(this[this.tableProbePartNumberView.PressureLossAtNormalColumn])); }
+                set { this[this.tableProbePartNumberView.PressureLossAtNormalColumn] = value; }
+            }
+            public double PressureLossAtMin {
+                get { return ((double)(this[this.tableProbePartNumberView.PressureLossAtMinColumn])); }
+                set { this[this.tableProbePartNumberView.PressureLossAtMinColumn] = value; }
+            }
+            public string PressureLossOutputUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.PressureLossOutputUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.PressureLossOutputUnitsColumn] = value; }
+            }
+            public double UnsupportedLength {
+                get { return ((double)(this[this.tableProbePartNumberView.UnsupportedLengthColumn])); }
+                set { this[this.tableProbePartNumberView.UnsupportedLengthColumn] = value; }
+            }
+            public bool UserUnsupportedLength {
+                get { return ((bool)(this[this.tableProbePartNumberView.UserUnsupportedLengthColumn])); }
+                set { this[this.tableProbePartNumberView.UserUnsupportedLengthColumn] = value; }
+            }
+            public double InsertedLength {
+                get { return ((double)(this[this.tableProbePartNumberView.InsertedLengthColumn])); }
+                set { this[this.tableProbePartNumberView.InsertedLengthColumn] = value; }
+            }
+            public bool UserInsertedLength {
+                get { return ((bool)(this[this.tableProbePartNumberView.UserInsertedLengthColumn])); }
+                set { this[this.tableProbePartNumberView.UserInsertedLengthColumn] = value; }
+            }
+            public double RetractedLength {
+                get { return ((double)(this[this.tableProbePartNumberView.RetractedLengthColumn])); }
+                set { this[this.tableProbePartNumberView.RetractedLengthColumn] = value; }
+            }
+            public bool UserRetractedLength {
+                get { return ((bool)(this[this.tableProbePartNumberView.UserRetractedLengthColumn])); }
+                set { this[this.tableProbePartNumberView.UserRetractedLengthColumn] = value; }
+            }
+            public string LengthOutputUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.LengthOutputUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.LengthOutputUnitsColumn] = value; }
+            }
+            public double MeterMaxV {
+                get { return ((double)(this[this.tableProbePartNumberView.MeterMaxVColumn])); }
+                set { this[this.tableProbePartNumberView.MeterMaxVColumn] = value; }
+            }
+            public double MaxV {
+                get { return ((double)(this[this.tableProbePartNumberView.MaxVColumn])); }
+                set { this[this.tableProbePartNumberView.MaxVColumn] = value; }
+            }
+            public double NormalV {
+                get { return ((double)(this[this.tableProbePartNumberView.NormalVColumn])); }
+                set { this[this.tableProbePartNumberView.NormalVColumn] = value; }
+            }
+            public double MinimumV {
+                get { return ((double)(this[this.tableProbePartNumberView.MinimumVColumn])); }
+                set { this[this.tableProbePartNumberView.MinimumVColumn] = value; }
+            }
+            public double CriticalVH {
+                get { return ((double)(this[this.tableProbePartNumberView.CriticalVHColumn])); }
+                set { this[this.tableProbePartNumberView.CriticalVHColumn] = value; }
+            }
+            public double CriticalVL {
+                get { return ((double)(this[this.tableProbePartNumberView.CriticalVLColumn])); }
+                set { this[this.tableProbePartNumberView.CriticalVLColumn] = value; }
+            }
+            public string VelocityOutputUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.VelocityOutputUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.VelocityOutputUnitsColumn] = value; }
+            }
+            public double KFactor {
+                get { return ((double)(this[this.tableProbePartNumberView.KFactorColumn])); }
+                set { this[this.tableProbePartNumberView.KFactorColumn] = value; }
+            }
+            public bool UserKFactor {
+                get { return ((bool)(this[this.tableProbePartNumberView.UserKFactorColumn])); }
+                set { this[this.tableProbePartNumberView.UserKFactorColumn] = value; }
+            }
+            public double MaxDP {
+                get { return ((double)(this[this.tableProbePartNumberView.MaxDPColumn])); }
+                set { this[this.tableProbePartNumberView.MaxDPColumn] = value; }
+            }
+            public string Model_ModelCode {
+                get { return ((string)(this[this.tableProbePartNumberView.Model_ModelCodeColumn])); }
+                set { this[this.tableProbePartNumberView.Model_ModelCodeColumn] = value; }
+            }
+            public string Model_ModelCodeShortName {
+                get { return ((string)(this[this.tableProbePartNumberView.Model_ModelCodeShortNameColumn])); }
+                set { this[this.tableProbePartNumberView.Model_ModelCodeShortNameColumn] = value; }
+            }
+            public string Model_ModelCodeLongDescription {
+                get { return ((string)(this[this.tableProbePartNumberView.Model_ModelCodeLongDescriptionColumn])); }
+                set { this[this.tableProbePartNumberView.Model_ModelCodeLongDescriptionColumn] = value; }
+            }
+            public double Model_ModelCodeMaxTemperature_degC {
+                get { return ((double)(this[this.tableProbePartNumberView.Model_ModelCodeMaxTemperature_degCColumn])); }
+                set { this[this.tableProbePartNumberView.Model_ModelCodeMaxTemperature_degCColumn] = value; }
+            }
+            public double Model_ModelCodeMaxPressure_barG {
+                get { return ((double)(this[this.tableProbePartNumberView.Model_ModelCodeMaxPressure_barGColumn])); }
+                set { this[this.tableProbePartNumberView.Model_ModelCodeMaxPressure_barGColumn] = value; }
+            }
+            public double Model_InternalDiameter {
+                get { return ((double)(this[this.tableProbePartNumberView.Model_InternalDiameterColumn])); }
+                set { this[this.tableProbePartNumberView.Model_InternalDiameterColumn] = value; }
+            }
+            public double Model_WallThickness {
+                get { return ((double)(this[this.tableProbePartNumberView.Model_WallThicknessColumn])); }
+                set { this[this.tableProbePartNumberView.Model_WallThicknessColumn] = value; }
+            }
+            public string Model_ProbeMaterial {
+                get { return ((string)(this[this.tableProbePartNumberView.Model_ProbeMaterialColumn])); }
+                set { this[this.tableProbePartNumberView.Model_ProbeMaterialColumn] = value; }
+            }
+            public string Model_ProbeMaterialShortName {
+                get { return ((string)(this[this.tableProbePartNumberView.Model_ProbeMaterialShortNameColumn])); }
+                set { this[this.tableProbePartNumberView.Model_ProbeMaterialShortNameColumn] = value; }
+            }
+            public string Model_ProbeMaterialLongDescription {
+                get { return ((string)(this[this.tableProbePartNumberView.Model_ProbeMaterialLongDescriptionColumn])); }
+                set { this[this.tableProbePartNumberView.Model_ProbeMaterialLongDescriptionColumn] = value; }
+            }
+            public string Model_IsoValve {
+                get { return ((string)(this[this.tableProbePartNumberView.Model_IsoValveColumn])); }
+                set { this[this.tableProbePartNumberView.Model_IsoValveColumn] = value; }
+            }
+            public string Model_IsoValveShortName {
+                get { return ((string)(this[this.tableProbePartNumberView.Model_IsoValveShortNameColumn])); }
+                set { this[this.tableProbePartNumberView.Model_IsoValveShortNameColumn] = value; }
+            }
+            public string Model_IsoValveLongDescription {
+                get { return ((string)(this[this.tableProbePartNumberView.Model_IsoValveLongDescriptionColumn])); }
+                set { this[this.tableProbePartNumberView.Model_IsoValveLongDescriptionColumn] = value; }
+            }
+            public string Model_PipeMaterial {
+                get { return ((string)(this[this.tableProbePartNumberView.Model_PipeMaterialColumn])); }
+                set { this[this.tableProbePartNumberView.Model_PipeMaterialColumn] = value; }
+            }
+            public string Model_PipeMaterialShortName {
+                get { return ((string)(this[this.tableProbePartNumberView.Model_PipeMaterialShortNameColumn])); }
+                set { this[this.tableProbePartNumberView.Model_PipeMaterialShortNameColumn] = value; }
+            }
+            public string Model_PipeMaterialLongDescription {
+                get { return ((string)(this[this.tableProbePartNumberView.Model_PipeMaterialLongDescriptionColumn])); }
+                set { this[this.tableProbePartNumberView.Model_PipeMaterialLongDescriptionColumn] = value; }
+            }
+            public string Model_DPConnection {
+                get { return ((string)(this[this.tableProbePartNumberView.Model_DPConnectionColumn])); }
+                set { this[this.tableProbePartNumberView.Model_DPConnectionColumn] = value; }
+            }
+            public string Model_DPConnectionShortName {
+                get { return ((string)(this[this.tableProbePartNumberView.Model_DPConnectionShortNameColumn])); }
+                set { this[this.tableProbePartNumberView.Model_DPConnectionShortNameColumn] = value; }
+            }
+            public string Model_DPConnectionLongDescription {
+                get { return ((string)(this[this.tableProbePartNumberView.Model_DPConnectionLongDescriptionColumn])); }
+                set { this[this.tableProbePartNumberView.Model_DPConnectionLongDescriptionColumn] = value; }
+            }
+            public string Model_Flange {
+                get { return ((string)(this[this.tableProbePartNumberView.Model_FlangeColumn])); }
+                set { this[this.tableProbePartNumberView.Model_FlangeColumn] = value; }
+            }
+            public string Model_FlangeShortName {
+                get { return ((string)(this[this.tableProbePartNumberView.Model_FlangeShortNameColumn])); }
+                set { this[this.tableProbePartNumberView.Model_FlangeShortNameColumn] = value; }
+            }
+            public string FullPartNumber {
+                get { return ((string)(this[this.tableProbePartNumberView.FullPartNumberColumn])); }
+                set { this[this.tableProbePartNumberView.FullPartNumberColumn] = value; }
+            }
+            public int Quantity {
+                get { return ((int)(this[this.tableProbePartNumberView.QuantityColumn])); }
+                set { this[this.tableProbePartNumberView.QuantityColumn] = value; }
+            }
+            public double EstimatedMass {
+                get { return ((double)(this[this.tableProbePartNumberView.EstimatedMassColumn])); }
+                set { this[this.tableProbePartNumberView.EstimatedMassColumn] = value; }
+            }
+            public string EstimatedMassUnits {
+                get { return ((string)(this[this.tableProbePartNumberView.EstimatedMassUnitsColumn])); }
+                set { this[this.tableProbePartNumberView.EstimatedMassUnitsColumn] = value; }
+            }
+            public string DrawingRef {
+                get { return ((string)(this[this.tableProbePartNumberView.DrawingRefColumn])); }
+                set { this[this.tableProbePartNumberView.DrawingRefColumn] = value; }
+            }
+            public string QuotationNotes {
+                get { return ((string)(this[this.tableProbePartNumberView.QuotationNotesColumn])); }
+                set { this[this.tableProbePartNumberView.QuotationNotesColumn] = value; }
+            }
+            public string CalculationNotes {
+                get { return ((string)(this[this.tableProbePartNumberView.CalculationNotesColumn])); }
+                set { this[this.tableProbePartNumberView.CalculationNotesColumn] = value; }
+            }
+            public string SpecificationNotes {
+                get { return ((string)(this[this.tableProbePartNumberView.SpecificationNotesColumn])); }
+                set { this[this.tableProbePartNumberView.SpecificationNotesColumn] = value; }
+            }
+            public string PrivateNotes {
+                get { return ((string)(this[this.tableProbePartNumberView.PrivateNotesColumn])); }
+                set { this[this.tableProbePartNumberView.PrivateNotesColumn] = value; }
+            }
+            public decimal CostPrice {
+                get { return ((decimal)(this[this.tableProbePartNumberView.CostPriceColumn])); }
+                set { this[this.tableProbePartNumberView.CostPriceColumn] = value; }
+            }
+            public decimal ListPrice {
+                get { return ((decimal)(this[this.tableProbePartNumberView.ListPriceColumn])); }
+                set { this[this.tableProbePartNumberView.ListPriceColumn] = value; }
+            }
+            public double Discount {
+                get { return ((double)(this[this.tableProbePartNumberView.DiscountColumn])); }
+                set { this[this.tableProbePartNumberView.DiscountColumn] = value; }
+            }
+            public decimal SellPrice {
+                get { return ((decimal)(this[this.tableProbePartNumberView.SellPriceColumn])); }
+                set { this[this.tableProbePartNumberView.SellPriceColumn] = value; }
+            }
+            public decimal TotalSellPrice {
+                get { return ((decimal)(this[this.tableProbePartNumberView.TotalSellPriceColumn])); }
+                set { this[this.tableProbePartNumberView.TotalSellPriceColumn] = value; }
+            }
+            public string ComputationMessages {
+                get { return ((string)(this[this.tableProbePartNumberView.ComputationMessagesColumn])); }
+                set { this[this.tableProbePartNumberView.ComputationMessagesColumn] = value; }
+            }
+            public string ErrorMessages {
+                get { return ((string)(this[this.tableProbePartNumberView.ErrorMessagesColumn])); }
+                set { this[this.tableProbePartNumberView.ErrorMessagesColumn] = value; }
+            }
+            public string WarningMessages {
+                get { return ((string)(this[this.tableProbePartNumberView.WarningMessagesColumn])); }
+                set { this[this.tableProbePartNumberView.WarningMessagesColumn] = value; }
+            }
+            public string InfoMessages {
+                get { return ((string)(this[this.tableProbePartNumberView.InfoMessagesColumn])); }
+                set { this[this.tableProbePartNumberView.InfoMessagesColumn] = value; }
+            }
+            public global::System.Drawing.Image Image_FlowGraph {
+                get { return ((global::System.Drawing.Image)(this.NotNull(this.tableProbePartNumberView.Image_FlowGraphColumn))); }
+                set { this[this.tableProbePartNumberView.Image_FlowGraphColumn] = value; }
+            }
+            public global::System.Drawing.Image Image_Model {
+                get { return ((global::System.Drawing.Image)(this.NotNull(this.tableProbePartNumberView.Image_ModelColumn))); }
+                set { this[this.tableProbePartNumberView.Image_ModelColumn] = value; }
+            }
+            public global::System.Drawing.Image Image_DPConnection {
+                get { return ((global::System.Drawing.Image)(this.NotNull(this.tableProbePartNumberView.Image_DPConnectionColumn))); }
+                set { this[this.tableProbePartNumberView.Image_DPConnectionColumn] = value; }
+            }
+            public global::System.Drawing.Image Image_IsoValve {
+                get { return ((global::System.Drawing.Image)(this.NotNull(this.tableProbePartNumberView.Image_IsoValveColumn))); }
+                set { this[this.tableProbePartNumberView.Image_IsoValveColumn] = value; }
+            }
+            public string GA_FileName {
+                get { return ((string)(this.NotNull(this.tableProbePartNumberView.GA_FileNameColumn))); }
+                set { this[this.tableProbePartNumberView.GA_FileNameColumn] = value; }
+            }
+            public double GA_NeckLength {
+                get { return ((double)(this.NotNull(this.tableProbePartNumberView.GA_NeckLengthColumn))); }
+                set { this[this.tableProbePartNumberView.GA_NeckLengthColumn] = value; }
+            }
+            public double GA_EndSupport {
+                get { return ((double)(this.NotNull(this.tableProbePartNumberView.GA_EndSupportColumn))); }
+                set { this[this.tableProbePartNumberView.GA_EndSupportColumn] = value; }
+            }
+            public string GA_LengthUnits {
+                get { return ((string)(this.NotNull(this.tableProbePartNumberView.GA_LengthUnitsColumn))); }
+                set { this[this.tableProbePartNumberView.GA_LengthUnitsColumn] = value; }
+            }
+            public bool IsImage_FlowGraphNull() { return this.IsNull(this.tableProbePartNumberView.Image_FlowGraphColumn); }
+            public void SetImage_FlowGraphNull() { this[this.tableProbePartNumberView.Image_FlowGraphColumn] = global::System.Convert.DBNull; }
+            public bool IsImage_ModelNull() { return this.IsNull(this.tableProbePartNumberView.Image_ModelColumn); }
+            public void SetImage_ModelNull() { this[this.tableProbePartNumberView.Image_ModelColumn] = global::System.Convert.DBNull; }
+            public bool IsImage_DPConnectionNull() { return this.IsNull(this.tableProbePartNumberView.Image_DPConnectionColumn); }
+            public void SetImage_DPConnectionNull() { this[this.tableProbePartNumberView.Image_DPConnectionColumn] = global::System.Convert.DBNull; }
+            public bool IsImage_IsoValveNull() { return this.IsNull(this.tableProbePartNumberView.Image_IsoValveColumn); }
+            public void SetImage_IsoValveNull() { this[this.tableProbePartNumberView.Image_IsoValveColumn] = global::System.Convert.DBNull; }
+            public bool IsGA_FileNameNull() { return this.IsNull(this.tableProbePartNumberView.GA_FileNameColumn); }
+            public void SetGA_FileNameNull() { this[this.tableProbePartNumberView.GA_FileNameColumn] = global::System.Convert.DBNull; }
+            public bool IsGA_NeckLengthNull() { return this.IsNull(this.tableProbePartNumberView.GA_NeckLengthColumn); }
+            public void SetGA_NeckLengthNull() { this[this.tableProbePartNumberView.GA_NeckLengthColumn] = global::System.Convert.DBNull; }
+            public bool IsGA_EndSupportNull() { return this.IsNull(this.tableProbePartNumberView.GA_EndSupportColumn); }
+            public void SetGA_EndSupportNull() { this[this.tableProbePartNumberView.GA_EndSupportColumn] = global::System.Convert.DBNull; }
+            public bool IsGA_LengthUnitsNull() { return this.IsNull(this.tableProbePartNumberView.GA_LengthUnitsColumn); }
+            public void SetGA_LengthUnitsNull() { this[this.tableProbePartNumberView.GA_LengthUnitsColumn] = global::System.Convert.DBNull; }
         }
     }
 }

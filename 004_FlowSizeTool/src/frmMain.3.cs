@@ -6,7 +6,7 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
-using FlowMeter.ProbeData;
+using static FlowMeter.ProbeData;
 using System.Text.RegularExpressions;
 using System.Diagnostics;
 

@@ -9,10 +9,7 @@ using CustomItems;
 using TXTextControl;
 using JalvoRio;
 using System.Drawing.Imaging;
-using FlowMeter.TIP_Offline;
 using System.Diagnostics;
-using FlowMeter.Migration;
-using FlowMeter.Functions;
 using FlowSizeTool.Properties;
 
 namespace FlowSizeTool

@@ -10,7 +10,7 @@ using CustomItems;
 using DevComponents.DotNetBar;
 using TXTextControl.Document;
 using FlowMeter;
-using FlowMeter.ProbePart;
+using static FlowMeter.ProbePart;
 using UtilityForms;
 
 namespace FlowSizeTool

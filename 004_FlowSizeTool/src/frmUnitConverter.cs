@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using CustomItems;
 using DevComponents.DotNetBar.SuperGrid;
 using FlowMeter;
-using FlowMeter.ProbePart;
+using static FlowMeter.ProbePart;
 using FlowSizeTool.Properties;
 
 namespace FlowSizeTool
