@@ -9,7 +9,6 @@ namespace DevComponents.DotNetBar
     public class ButtonX : Button
     {
         private bool _Checked;
-        private string _Markup = string.Empty;
         private readonly ToolTip _ToolTip = new ToolTip();
 
         public eButtonColor ColorTable { get; set; }
@@ -21,11 +20,10 @@ namespace DevComponents.DotNetBar
         public bool FocusCuesEnabled { get; set; }
         public bool AutoCheckOnClick { get; set; }
 
-        /// <summary>The text, which may hold markup (&lt;b&gt;, &lt;font&gt; ...); the button shows it plain.</summary>
+        /// <summary>Sets the text, which may hold markup (&lt;b&gt;, &lt;font&gt; ...); the button keeps it without the markup.</summary>
         public override string Text
         {
-            get { return _Markup; }
-            set { _Markup = value ?? string.Empty; base.Text = Markup.Strip(_Markup); }
+            set { base.Text = Markup.Strip(value ?? string.Empty); }
         }
 
         public string Tooltip
