@@ -1,6 +1,8 @@
 // Stand-in for DevComponents DotNetBar, a commercial WinForms suite that no registry here serves.
-// The items (BaseItem, ButtonItem, LabelItem, ItemContainer) that an ItemPanel lays out, draws and clicks.
+// The items (BaseItem, ButtonItem, LabelItem, ItemContainer) that an ItemPanel lays out, draws and clicks
+// and a RibbonControl shows as menu entries.
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -28,12 +30,14 @@ namespace DevComponents.DotNetBar
             item.m_Parent = _Owner;
             base.InsertItem(index, item);
             _Owner.LayoutChanged();
+            (_Owner.Host as RibbonControl)?.BuildMenu();
         }
 
         protected override void ClearItems()
         {
             base.ClearItems();
             _Owner.LayoutChanged();
+            (_Owner.Host as RibbonControl)?.BuildMenu();
         }
     }
 
@@ -44,16 +48,15 @@ namespace DevComponents.DotNetBar
         internal Control m_Host;
         private string _Text = string.Empty;
         private bool _Visible = true;
+        private bool _Enabled = true;
 
         public BaseItem()
         {
             SubItems = new SubItemsCollection(this);
-            Enabled = true;
         }
 
         public string Name { get; set; }
         public object Tag { get; set; }
-        public bool Enabled { get; set; }
         public bool CanCustomize { get; set; }
         public SubItemsCollection SubItems { get; private set; }
         public Size Size { get { return m_Rect.Size; } }
@@ -68,6 +71,12 @@ namespace DevComponents.DotNetBar
         {
             get { return _Visible; }
             set { _Visible = value; LayoutChanged(); }
+        }
+
+        public bool Enabled
+        {
+            get { return _Enabled; }
+            set { _Enabled = value; Refresh(); }
         }
 
         public bool Focused
@@ -92,6 +101,7 @@ namespace DevComponents.DotNetBar
         public void Refresh()
         {
             Host?.Invalidate();
+            (Host as RibbonControl)?.SyncItem(this);
         }
 
         /// <summary>Sets the height (and width when unset) from the content; the parent places the item.</summary>
@@ -106,6 +116,7 @@ namespace DevComponents.DotNetBar
         internal void LayoutChanged()
         {
             (Host as ItemPanel)?.RecalcLayout();
+            (Host as RibbonControl)?.SyncItem(this);
         }
 
         internal virtual void Paint(Graphics g)
@@ -147,9 +158,28 @@ namespace DevComponents.DotNetBar
         public eButtonStyle ButtonStyle { get; set; }
         public eImagePosition ImagePosition { get; set; }
         public Image Image { get; set; }
+        public Image ImageSmall { get; set; }
+        public Icon Icon { get; set; }
         public Size ImageFixedSize { get; set; }
         public Size FixedSize { get; set; }
         public bool FontItalic { get; set; }
+        public eButtonColor ColorTable { get; set; }
+
+        /// <summary>Starts a group: a menu shows a separator before the item.</summary>
+        public bool BeginGroup { get; set; }
+        public bool AutoExpandOnClick { get; set; }
+        public int SubItemsExpandWidth { get; set; }
+
+        /// <summary>The keys that click the item; a menu takes the first.</summary>
+        public List<eShortcut> Shortcuts { get; } = new List<eShortcut>();
+
+        /// <summary>Raised before the item's sub-items are shown, so that they can be brought up to date.</summary>
+        public event EventHandler PopupShowing;
+
+        internal void PerformPopupShowing()
+        {
+            PopupShowing?.Invoke(this, EventArgs.Empty);
+        }
 
         public bool Checked
         {
@@ -219,6 +249,7 @@ namespace DevComponents.DotNetBar
         public int PaddingLeft { get; set; }
         public int PaddingRight { get; set; }
         public int PaddingTop { get; set; }
+        public bool Stretch { get; set; }
 
         public override void RecalcSize()
         {
@@ -252,6 +283,8 @@ namespace DevComponents.DotNetBar
         public eOrientation LayoutOrientation { get; set; }
         public eOrientation Orientation { get; set; }
         public bool MultiLine { get; set; }
+        public Size MinimumSize { get; set; }
+        public eHorizontalItemsAlignment HorizontalItemAlignment { get; set; }
 
         /// <summary>Marks one sub-item as the one under the pointer or keyboard; null clears it.</summary>
         public void SetHotSubItem(BaseItem item)
@@ -275,4 +308,23 @@ namespace DevComponents.DotNetBar
             m_Rect.Height = y - m_Rect.Y;
         }
     }
+
+    /// <summary>A key combination; the value is the WinForms Keys value.</summary>
+    public enum eShortcut
+    {
+        None = 0,
+        F5 = (int)Keys.F5,
+        F9 = (int)Keys.F9,
+        CtrlC = (int)(Keys.Control | Keys.C),
+        CtrlN = (int)(Keys.Control | Keys.N),
+        CtrlO = (int)(Keys.Control | Keys.O),
+        CtrlP = (int)(Keys.Control | Keys.P),
+        CtrlS = (int)(Keys.Control | Keys.S),
+        CtrlV = (int)(Keys.Control | Keys.V),
+        CtrlY = (int)(Keys.Control | Keys.Y),
+        CtrlZ = (int)(Keys.Control | Keys.Z),
+        AltF4 = (int)(Keys.Alt | Keys.F4)
+    }
+
+    public enum eHorizontalItemsAlignment { Left, Right }
 }

@@ -1,5 +1,6 @@
 // Stand-in for DevComponents DotNetBar, a commercial WinForms suite that no registry here serves.
-// LabelX: a WinForms Label that shows its text without the suite's markup, beside or above its image.
+// LabelX: a WinForms Label that shows its text without the suite's markup, beside or above its image,
+// inside the border sides of its BackgroundStyle.
 using System;
 using System.Drawing;
 using System.Text.RegularExpressions;
@@ -60,6 +61,7 @@ namespace DevComponents.DotNetBar
 
         protected override void OnPaint(PaintEventArgs e)
         {
+            BackgroundStyle.Paint(e.Graphics, ClientRectangle);
             Rectangle r = new Rectangle(PaddingLeft, PaddingTop, Width - PaddingLeft - PaddingRight, Height - PaddingTop - PaddingBottom);
             if (Image != null)
             {

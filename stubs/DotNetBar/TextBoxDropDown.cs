@@ -88,6 +88,13 @@ namespace DevComponents.DotNetBar.Controls
             get { return _TextBox.ReadOnly; }
         }
 
+        /// <summary>The caret position in the text.</summary>
+        public int SelectionStart
+        {
+            get { return _TextBox.SelectionStart; }
+            set { _TextBox.SelectionStart = value; }
+        }
+
         public override string Text
         {
             get { return _TextBox.Text; }

@@ -1,6 +1,6 @@
 // Stand-in for DevComponents DotNetBar, a commercial WinForms suite that no registry here serves.
-// TextBoxX: a WinForms TextBox that takes a highlight colour while it has the focus and shows a
-// grey cue text while it is empty.
+// TextBoxX: a WinForms TextBox that takes a highlight colour while it has the focus, shows a
+// grey cue text while it is empty and frames itself in its Border's colour when one is set.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -13,6 +13,11 @@ namespace DevComponents.DotNetBar.Controls
         private Color _BackColor;
         private bool _Highlighted;
         private string _WatermarkText = string.Empty;
+
+        public TextBoxX()
+        {
+            Border.StyleChanged += (s, e) => Invalidate();
+        }
 
         public ElementStyle Border { get; } = new ElementStyle();
         public bool FocusHighlightEnabled { get; set; }
@@ -51,6 +56,9 @@ namespace DevComponents.DotNetBar.Controls
         protected override void WndProc(ref Message m)
         {
             base.WndProc(ref m);
+            if (m.Msg == WM_PAINT && Border.BorderColor.A > 0)
+                using (Graphics g = Graphics.FromHwnd(Handle))
+                    ControlPaint.DrawBorder(g, ClientRectangle, Border.BorderColor, ButtonBorderStyle.Solid);
             if (m.Msg == WM_PAINT && TextLength == 0 && !Focused && _WatermarkText.Length > 0)
             {
                 using (Graphics g = Graphics.FromHwnd(Handle))
