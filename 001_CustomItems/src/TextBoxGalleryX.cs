@@ -147,6 +147,21 @@ namespace CustomItems
 
         public event EventHandler SelectedValueChanged;
 
+        /// <summary>
+        /// The list's own events, for the program's item descriptions and validity rules.
+        /// </summary>
+        public event ListBoxX.ItemGotFocusDelegate ItemGotFocus
+        {
+            add { _List.ItemGotFocus += value; }
+            remove { _List.ItemGotFocus -= value; }
+        }
+
+        public event ListBoxX.CheckValueValidForDisplayDelegate CheckValueValidForDisplay
+        {
+            add { _List.CheckValueValidForDisplay += value; }
+            remove { _List.CheckValueValidForDisplay -= value; }
+        }
+
         #endregion Public Events
 
         #region Public Instance Methods

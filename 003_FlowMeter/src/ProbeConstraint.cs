@@ -39,6 +39,8 @@ namespace FlowMeter
         ModelNo_RequiresFlange = 0x20L,
         ModelNo_Temperature_TooHigh = 0x10L,
         NoConstraint = 0x80000000L,
-        NoError = NoConstraint
+        NoError = NoConstraint,
+        NotCompatibleWithOneOrMoreModels = Accessory_ModelMismatch,
+        Error = 0x100000000L
     }
 }

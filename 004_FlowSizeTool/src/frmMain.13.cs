@@ -27,39 +27,7 @@ namespace FlowSizeTool
 {
     public partial class frmMain : DevComponents.DotNetBar.Office2007RibbonForm
     {
-        private ButtonItem mnuStartDoc1;
-        private ButtonItem mnuStartDoc2;
-        private ButtonItem mnuStartDoc3;
-        private ButtonItem mnuStartDoc4;
-
-        private CustomItems.UnitsPressure uPressure;
-        private CustomItems.UnitsTemperature uTemperature;
-        private CustomItems.UnitsDensity uDensity;
-        private CustomItems.SupportedFluids dsFluids;
-        private CustomItems.TextStrings dsTxtStrs;
-        private CustomItems.UnitsFlow uFlow;
-        private CustomItems.UnitsLength uLength;
-        private CustomItems.SteamTable dsWaterSteam;
-        private CustomItems.Lookups dsLookups;
-        private FlowMeter.ProbeData dsModels;
-        private DevComponents.DotNetBar.Controls.TextBoxX FluidCategory;
-        private PictureBox picProduct;
-        private CustomItems.DataStore dsConfig;
-        private CustomItems.UnitsVelocity uVelocity;
-        private CustomItems.QuickHelp dsHelp;
-        private CustomItems.UnitsDP uDiffPress;
-        private CustomItems.UnitsViscosity uViscosity;
-        private FlowMeter.BusinessRules dsBusinessRules;
-
-        private OpenFileDialog ofProductConfig;
-        private CustomItems.UnitsMass uMass;
-
-
         #region "Properties & Attributes"
-
-        private int _BusyLevel;
-        private Dictionary<CustomItems.HTMLResultsTemplates, string> _ResultsTemplates;
-
         #endregion
 
         /// <summary>

@@ -474,7 +474,7 @@ namespace FlowSizeTool
                     if (dt != null && dt.Rows.Count > 0)
                         return true;
 
-                    foreach (var rw in dsUserData.ProbePartNumber)
+                    foreach (ProbePartNumberRow rw in dsUserData.ProbePartNumber)
                         foreach (DataColumn col in dsUserData.ProbePartNumber.Columns)
                         {
                             // Only rows that have both an Original and a Current version are
