@@ -1,5 +1,5 @@
 // Stand-in for TX Text Control, a commercial word-processor control that no registry here serves.
-// Fragment: a piece of a document (text, fields, text frames) as copied, pasted and saved in the internal format.
+// Fragment: a piece of a document (text, fields, text frames, pictures) as copied, pasted and saved in the internal format.
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
@@ -14,6 +14,7 @@ namespace TXTextControl
         /// <summary>Detached fields, Start relative to the fragment.</summary>
         internal readonly List<TextField> Fields = new List<TextField>();
         internal readonly List<KeyValuePair<int, Fragment>> Frames = new List<KeyValuePair<int, Fragment>>();
+        internal readonly List<Picture> Pictures = new List<Picture>();
 
         internal Fragment(string text)
         {
@@ -72,6 +73,16 @@ namespace TXTextControl
                 w.Write(fr.Key);
                 fr.Value.Write(w);
             }
+            w.Write(Pictures.Count);
+            foreach (Picture p in Pictures)
+            {
+                w.Write(p.position);
+                w.Write(p.Format);
+                w.Write(p.Data.Length);
+                w.Write(p.Data);
+                w.Write(p.Width);
+                w.Write(p.Height);
+            }
         }
 
         private static Fragment Read(BinaryReader r)
@@ -87,6 +98,12 @@ namespace TXTextControl
             {
                 int anchor = r.ReadInt32();
                 f.Frames.Add(new KeyValuePair<int, Fragment>(anchor, Read(r)));
+            }
+            for (int n = r.ReadInt32(); n > 0; n--)
+            {
+                int pos = r.ReadInt32();
+                string format = r.ReadString();
+                f.Pictures.Add(new Picture(format, r.ReadBytes(r.ReadInt32()), r.ReadInt32(), r.ReadInt32()) { position = pos });
             }
             return f;
         }

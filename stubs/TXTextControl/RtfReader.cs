@@ -1,6 +1,6 @@
 // Stand-in for TX Text Control, a commercial word-processor control that no registry here serves.
 // RtfReader: reads the RTF that RtfWriter writes, and the same subset of other RTF (text, paragraphs, tabs, page
-// and section breaks, page setup, headers and footers, tables, text boxes); formatting, fonts, pictures and
+// and section breaks, page setup, headers and footers, tables, text boxes, pictures); formatting, fonts and
 // unknown destinations are skipped, and fields other than text fields keep their result text.
 using System;
 using System.Collections.Generic;
@@ -13,7 +13,7 @@ namespace TXTextControl
     {
         private static readonly HashSet<string> Skipped = new HashSet<string>
         {
-            "fonttbl", "colortbl", "stylesheet", "info", "pict", "object", "footnote", "listtable", "listoverridetable",
+            "fonttbl", "colortbl", "stylesheet", "info", "object", "footnote", "listtable", "listoverridetable",
             "rsidtbl", "xmlnstbl", "filetbl", "revtbl", "generator", "themedata", "colorschememapping", "latentstyles",
             "datastore", "shprslt", "nonshppict", "sp"
         };
@@ -30,17 +30,25 @@ namespace TXTextControl
             internal int Result = -1;
         }
 
+        private class PictInfo
+        {
+            internal StringBuilder Hex = new StringBuilder();
+            internal string Format = "pngblip";
+            internal int Width, Height;
+        }
+
         private class State
         {
             internal TextPart Part;
-            internal bool Skip, Star, OwnsField, OwnsFrame;
+            internal bool Skip, Star, OwnsField, OwnsFrame, OwnsPict;
             internal int Uc = 1;
             internal StringBuilder Inst;
             internal FieldInfo Field;
+            internal PictInfo Pict;
 
             internal State Clone()
             {
-                return new State { Part = Part, Skip = Skip, Uc = Uc, Inst = Inst, Field = Field };
+                return new State { Part = Part, Skip = Skip, Uc = Uc, Inst = Inst, Field = Field, Pict = Pict };
             }
         }
 
@@ -209,6 +217,26 @@ namespace TXTextControl
                         break;
                     case "shpinst":
                         break;
+                    case "pict":
+                        st.Pict = new PictInfo();
+                        st.OwnsPict = true;
+                        break;
+                    case "pngblip":
+                    case "jpegblip":
+                    case "emfblip":
+                    case "wmetafile":
+                    case "dibitmap":
+                        if (st.Pict != null)
+                            st.Pict.Format = n > 0 ? word + n.ToString(CultureInfo.InvariantCulture) : word;
+                        break;
+                    case "picwgoal":
+                        if (st.Pict != null)
+                            st.Pict.Width = n;
+                        break;
+                    case "pichgoal":
+                        if (st.Pict != null)
+                            st.Pict.Height = n;
+                        break;
                     case "shptxt":
                         st.Part = new TextPart(_doc);
                         st.OwnsFrame = true;
@@ -288,6 +316,11 @@ namespace TXTextControl
                 return;
             if (_skip > 0)
                 _skip--;
+            else if (st.Pict != null)
+            {
+                if (Uri.IsHexDigit(c))
+                    st.Pict.Hex.Append(c);
+            }
             else if (st.Inst != null)
                 st.Inst.Append(c);
             else
@@ -295,9 +328,17 @@ namespace TXTextControl
         }
 
         /// <summary>Ends a group: a text field group becomes a field over its result text, a text box a frame
-        /// at the current main text position.</summary>
+        /// at the current main text position, a picture a picture character.</summary>
         private void Close(State st, State parent)
         {
+            if (st.OwnsPict && !st.Skip && parent.Pict == null)
+            {
+                byte[] data = new byte[st.Pict.Hex.Length / 2];
+                for (int i = 0; i < data.Length; i++)
+                    data[i] = byte.Parse(st.Pict.Hex.ToString(2 * i, 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
+                st.Part.Pictures.Add(new Picture(st.Pict.Format, data, st.Pict.Width, st.Pict.Height) { position = st.Part.Text.Length });
+                st.Part.Text.Append(Picture.Char);
+            }
             string inst = st.OwnsField ? st.Field.Inst.ToString().Trim() : string.Empty;
             if (inst.StartsWith("TXFIELD ", StringComparison.Ordinal))
             {

@@ -1,6 +1,6 @@
 // Stand-in for TX Text Control, a commercial word-processor control that no registry here serves.
 // RtfWriter: writes a document as RTF: page setup, sections with headers and footers, paragraphs, page breaks,
-// tables, text frames (as shapes) and text fields as {\field{\*\fldinst TXFIELD id flags "name"}{\fldrslt text}}.
+// tables, text frames (as shapes), pictures and text fields as {\field{\*\fldinst TXFIELD id flags "name"}{\fldrslt text}}.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
@@ -102,6 +102,15 @@ namespace TXTextControl
                     case TextPart.SectionBreak:
                         sb.Append(@"\sect");
                         Section(sb, doc.Sections[++section]);
+                        break;
+                    case Picture.Char:
+                        Picture pic = part.Pictures.Find(p => p.position == i);
+                        if (pic == null)
+                            goto default;
+                        sb.AppendFormat(CultureInfo.InvariantCulture, @"{{\pict\{0}\picwgoal{1}\pichgoal{2} ", pic.Format, pic.Width, pic.Height);
+                        foreach (byte b in pic.Data)
+                            sb.Append(b.ToString("x2", CultureInfo.InvariantCulture));
+                        sb.Append('}');
                         break;
                     default:
                         Escape(sb, t[i].ToString());

@@ -1,6 +1,6 @@
 // Stand-in for TX Text Control, a commercial word-processor control that no registry here serves.
 // TextPart: one run of document text (the main text, a header or footer, a text frame) with its fields,
-// frames and selection. Tables live in the text as structure characters.
+// frames, pictures and selection. Tables live in the text as structure characters.
 using System.Collections.Generic;
 using System.Text;
 
@@ -14,6 +14,7 @@ namespace TXTextControl
         internal readonly StringBuilder Text = new StringBuilder();
         internal readonly List<TextField> Fields = new List<TextField>();
         internal readonly List<TextFrame> Frames = new List<TextFrame>();
+        internal readonly List<Picture> Pictures = new List<Picture>();
         internal readonly Selection Selection;
         internal DocumentModel Document;
 
@@ -23,7 +24,7 @@ namespace TXTextControl
             Selection = new Selection(this);
         }
 
-        /// <summary>The text of the range with the fields wholly inside it and the frames anchored in it.</summary>
+        /// <summary>The text of the range with the fields wholly inside it and the frames and pictures in it.</summary>
         internal Fragment Copy(int start, int length)
         {
             Fragment f = new Fragment(Text.ToString(start, length));
@@ -37,6 +38,11 @@ namespace TXTextControl
             {
                 if (fr.position >= start && fr.position < end)
                     f.Frames.Add(new KeyValuePair<int, Fragment>(fr.position - start, fr.Part.Copy(0, fr.Part.Text.Length)));
+            }
+            foreach (Picture p in Pictures)
+            {
+                if (p.position >= start && p.position < end)
+                    f.Pictures.Add(p.CopyAt(p.position - start));
             }
             return f;
         }
@@ -52,6 +58,7 @@ namespace TXTextControl
             {
                 Fields.RemoveAll(tf => Inside(tf, start, end) && tf.Detach());
                 Frames.RemoveAll(fr => fr.position >= start && fr.position < end);
+                Pictures.RemoveAll(p => p.position >= start && p.position < end);
             }
             foreach (TextField tf in Fields)
             {
@@ -61,9 +68,13 @@ namespace TXTextControl
             }
             foreach (TextFrame fr in Frames)
                 fr.position = MapStart(fr.position, start, end, n);
+            foreach (Picture p in Pictures)
+                p.position = MapStart(p.position, start, end, n);
             Text.Remove(start, length).Insert(start, f.Text);
             foreach (TextField tf in f.Fields)
                 Fields.Add(tf.CopyAt(tf.start + start).Attach(this));
+            foreach (Picture p in f.Pictures)
+                Pictures.Add(p.CopyAt(p.position + start));
             if (Document != null && this == Document.Main)
             {
                 foreach (KeyValuePair<int, Fragment> fr in f.Frames)
@@ -106,6 +117,12 @@ namespace TXTextControl
             {
                 if (fr.position >= end)
                     fr.position += delta;
+            }
+            Pictures.RemoveAll(p => p.position >= tf.start && p.position < end);
+            foreach (Picture p in Pictures)
+            {
+                if (p.position >= end)
+                    p.position += delta;
             }
             tf.length = value.Length;
             Changed();
