@@ -42,4 +42,13 @@ namespace JalvoRio
         PageBreak = 1,
         SectionBreak = 2
     }
+
+    /// <summary>
+    /// Whether the document editor lets the user change the document.
+    /// </summary>
+    public enum EditorType
+    {
+        Editable = 0,
+        ReadOnly = 1
+    }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Text;
@@ -11,6 +12,7 @@ namespace JalvoRio
     public class PartViewDataset : DataSet
     {
         const string MODEL_CODE = "Model_ModelCode";
+        const string DISPLAY_INDEX = "DisplayIndex";
 
         /// <summary>
         /// The part row whose key has the given text, or null.
@@ -27,16 +29,20 @@ namespace JalvoRio
         /// </summary>
         public virtual int CountParts(bool showIfNoModelCode)
         {
+            return PartKeys(showIfNoModelCode).Count;
+        }
+
+        /// <summary>
+        /// The keys of the parts CountParts counts, in display order where the table has one.
+        /// </summary>
+        public List<object> PartKeys(bool showIfNoModelCode)
+        {
             DataTable dt = Tables[0];
-            int count = 0;
-            foreach (DataRow row in dt.Rows)
-            {
-                if (row.RowState == DataRowState.Deleted)
-                    continue;
-                if (showIfNoModelCode || !dt.Columns.Contains(MODEL_CODE) || !string.IsNullOrEmpty(row[MODEL_CODE].ToString()))
-                    count++;
-            }
-            return count;
+            string filter = showIfNoModelCode || !dt.Columns.Contains(MODEL_CODE) ? string.Empty : string.Format("ISNULL({0}, '') <> ''", MODEL_CODE);
+            List<object> keys = new List<object>();
+            foreach (DataRow row in dt.Select(filter, dt.Columns.Contains(DISPLAY_INDEX) ? DISPLAY_INDEX : string.Empty))
+                keys.Add(row[dt.PrimaryKey[0]]);
+            return keys;
         }
 
         /// <summary>

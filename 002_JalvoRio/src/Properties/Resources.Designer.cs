@@ -257,6 +257,12 @@ namespace JalvoRio.Properties {
             }
         }
         
+        internal static string ProcessFieldsQuery {
+            get {
+                return ResourceManager.GetString("ProcessFieldsQuery", resourceCulture);
+            }
+        }
+        
         internal static string Progress_ActionLogicTextFields {
             get {
                 return ResourceManager.GetString("Progress_ActionLogicTextFields", resourceCulture);
