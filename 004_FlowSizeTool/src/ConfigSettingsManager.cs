@@ -381,6 +381,7 @@ namespace FlowSizeTool
         AccessoryChecks = 64,
         LengthComputations = 128,
         PasswordedItems = 256,
+        AccessoryChecks_Allow = 512,
     }
 
     public enum FormEventHandling
