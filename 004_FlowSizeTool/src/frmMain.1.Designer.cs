@@ -365,8 +365,6 @@ namespace FlowSizeTool
             this.serialKeyDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.statusBar)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridTagSerial)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.fKProbePartNumberItemKeysBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.bindingSrc)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dsUserData)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picProduct)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridParts)).BeginInit();
