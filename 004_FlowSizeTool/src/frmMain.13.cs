@@ -873,11 +873,11 @@ namespace FlowSizeTool
         private string GetConfigDir()
         {
             string configDataFile = FlowSizeTool.Properties.Settings.Default.ProbeConfigDataDir;
-            // The separator is appended before the empty check, so an empty setting becomes "\"
-            // and is judged only by whether the file exists there.
-            if (!configDataFile.EndsWith("\\"))
+            // The separator is appended before the empty check, so an empty setting becomes the
+            // separator alone and is judged only by whether the file exists there.
+            if (!configDataFile.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
-                configDataFile += "\\";
+                configDataFile += Path.DirectorySeparatorChar;
             }
             if (string.IsNullOrEmpty(configDataFile) || (!File.Exists(Path.Combine(configDataFile, "ProbeData.xml"))))
             {

@@ -1,0 +1,105 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using CustomItems;
+using FlowMeter;
+using Xunit;
+
+namespace FlowSizeTool.Tests
+{
+    /// <summary>The main window as Program starts it, with a file from the command line.</summary>
+    public sealed class MainWindowTests : IDisposable
+    {
+        private readonly string _file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".twnd");
+        private readonly frmMain _form;
+
+        public MainWindowTests()
+        {
+            // The program looks for ProbeData.xml in the folder that the setting names, else beside the
+            // executable, here the test host's.
+            string build = AppDomain.CurrentDomain.BaseDirectory.Replace(Path.Combine("tests", "FlowSizeTool.Tests"), "004_FlowSizeTool");
+            string config = Path.Combine(Path.GetTempPath(), "FlowSizeToolData");
+            Directory.CreateDirectory(config);
+            File.Copy(Path.Combine(build, Program.ConfigDataFile), Path.Combine(config, Program.ConfigDataFile), true);
+            Properties.Settings.Default.ProbeConfigDataDir = config;
+            Properties.Settings.Default.Language = 2057;
+            // Program.Main sets the libraries' resource culture before it creates the window.
+            ResourceCulture.LCID = FlowMeter.ResourceCulture.LCID = CustomItems.ResourceCulture.LCID = 2057;
+
+            ProbePart ds = new ProbePart();
+            ComputeTests.NewPart(ds, "WATER", 5, 20, "m³/h", 100).FluidCategory =
+                TestData.Load<SupportedFluids>("SupportedFluids").GetFluidLibraryRow("WATER").FluidCategory;
+            ds.WriteXml(_file, System.Data.XmlWriteMode.WriteSchema);
+            _form = new frmMain(_file);
+            _form.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            _form.Dispose();
+            File.Delete(_file);
+        }
+
+        private T Field<T>(string name)
+        {
+            return (T)typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_form);
+        }
+
+        private object Call(string name, params object[] args)
+        {
+            foreach (MethodInfo m in typeof(frmMain).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic))
+                if (m.Name == name && m.GetParameters().Length == args.Length)
+                    return m.Invoke(_form, args);
+            throw new MissingMethodException(name);
+        }
+
+        private ProbePart Parts => Field<ProbePart>("dsUserData");
+
+        [Fact]
+        public void OpenedFileIsComputedAndGivesTheResultsPage()
+        {
+            ProbePart.ProbePartNumberRow rw = Parts.ProbePartNumber[0];
+            Assert.Equal(1, Parts.ProbePartNumber.Count);
+            // 100 m³/h of water in a 4" schedule 40 pipe through an FP1: about 173 mbar.
+            Assert.Equal(173, rw.DPatMeterMax, 0);
+            // Mono's WebBrowser has no HTML engine and drops DocumentText, so the page is read as the pane gets it.
+            string html = (string)Call("GetHTMLResults", rw, HTMLResultsTemplates.FullResults);
+            Assert.Contains("FP1", html);
+            Assert.Contains("WATER", html.ToUpperInvariant());
+        }
+
+        [Fact]
+        public void SavedFileOpensAgainAfterNew()
+        {
+            string saved = Path.ChangeExtension(_file, ".saved.twnd");
+            try
+            {
+                double dp = Parts.ProbePartNumber[0].DPatMeterMax;
+                Assert.True((bool)Call("SaveDataAs", saved));
+                Call("StartNew");
+                Assert.True(Parts.ProbePartNumber[0].IsDPatMeterMaxNull());
+
+                Assert.True((bool)Call("LoadDataFrom", saved));
+                Assert.Equal(1, Parts.ProbePartNumber.Count);
+                Assert.Equal(dp, Parts.ProbePartNumber[0].DPatMeterMax, 6);
+            }
+            finally
+            {
+                File.Delete(saved);
+            }
+        }
+
+        [Fact]
+        public void ChangedValueIsUndoneAndRedone()
+        {
+            ProbePart.ProbePartNumberRow rw = Parts.ProbePartNumber[0];
+            rw.Quantity = 7;
+            Call("Undo");
+            Assert.Equal(1, rw.Quantity);
+            Call("Redo");
+            Assert.Equal(7, rw.Quantity);
+        }
+    }
+}
