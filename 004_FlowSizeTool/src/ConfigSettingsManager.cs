@@ -13,6 +13,7 @@ namespace FlowSizeTool
         {
         }
 
+#if !LIBRARY_BUILD // these need frmAbout and frmMain: they are built with the program
         /// <summary>
         /// Returns true only when the stored version differs from the running assembly, the custom
         /// data folder has been reset, and the new version has been saved. Any exception returns
@@ -84,6 +85,7 @@ namespace FlowSizeTool
 
             return false;
         }
+#endif
     }
 
     public class BusinessRuleErrorList

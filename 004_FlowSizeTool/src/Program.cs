@@ -31,6 +31,7 @@ namespace FlowSizeTool
         [DllImport("user32")]
         public static extern short GetAsyncKeyState(Keys vKey);
 
+#if !LIBRARY_BUILD // Main needs frmMain, frmOptions and AppProductRenamer: it is built with the program
         /// <summary>
         /// The main entry point for the application.
         /// </summary>
@@ -123,6 +124,7 @@ namespace FlowSizeTool
             // a file.
             Application.Run(new frmMain(sFlowSizerFile));
         }
+#endif
 
         public static void FillComboWithLookup(List<DataTable> dtLookups, ComboBoxEx cmbBox, DataTable dt, string displaymember, string valuemember)
         {
