@@ -568,7 +568,7 @@ namespace FlowMeter
 
             public Guid ProbePartNumber { get { return (Guid)this["ProbePartNumber"]; } set { this["ProbePartNumber"] = value; } }
             public int DisplayIndex { get { return (int)this["DisplayIndex"]; } set { this["DisplayIndex"] = value; } }
-            public string Fluid { get { return (string)this["Fluid"]; } set { this["Fluid"] = value; } }
+            public string Fluid { get { return IsNull("Fluid") ? null : (string)this["Fluid"]; } set { this["Fluid"] = value; } }
             public double Percentage { get { return (double)this["Percentage"]; } set { this["Percentage"] = value; } }
             public double OperatingDensity { get { return IsNull("OperatingDensity") ? 0 : (double)this["OperatingDensity"]; } set { this["OperatingDensity"] = value; } }
             public double ZFactor { get { return IsNull("ZFactor") ? 1 : (double)this["ZFactor"]; } set { this["ZFactor"] = value; } }
