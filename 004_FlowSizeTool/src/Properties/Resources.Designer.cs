@@ -335,7 +335,7 @@ namespace FlowSizeTool.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to [0] Some required inputs parameters are not available. Could not complete the password recovery process..
+        ///   Looks up a localized string similar to {0} Some required inputs parameters are not available. Could not complete the password recovery process..
         /// </summary>
         internal static string Error_TestComputeInputParamFailure {
             get {
