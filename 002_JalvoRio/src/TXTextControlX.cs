@@ -50,9 +50,12 @@ namespace JalvoRio
             return IsTextFormat(docType);
         }
 
+        /// <summary>
+        /// RTF files, and the program's own documents, which have no type.
+        /// </summary>
         public static bool IsTextFormat(string fileExt)
         {
-            return string.Compare((fileExt ?? string.Empty).TrimStart('.'), "RTF", StringComparison.OrdinalIgnoreCase) == 0;
+            return string.IsNullOrEmpty(fileExt) || string.Compare(fileExt.TrimStart('.'), "RTF", StringComparison.OrdinalIgnoreCase) == 0;
         }
 
         public static BinaryStreamType BinaryFormatFromFileExt(string fileExt)

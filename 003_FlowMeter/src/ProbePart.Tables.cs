@@ -777,7 +777,8 @@ namespace FlowMeter
 
             public Guid PK { get { return (Guid)this["PK"]; } set { this["PK"] = value; } }
             public string DocTitle { get { return (string)this["DocTitle"]; } set { this["DocTitle"] = value; } }
-            public string DocType { get { return (string)this["DocType"]; } set { this["DocType"] = value; } }
+            /// <summary>The upper-case file extension of an imported document; empty for the program's own (RTF).</summary>
+            public string DocType { get { return IsNull("DocType") ? string.Empty : (string)this["DocType"]; } set { this["DocType"] = value; } }
             public int DocGroup { get { return IsNull("DocGroup") ? 0 : (int)this["DocGroup"]; } set { this["DocGroup"] = value; } }
             public DateTime DateCreated { get { return (DateTime)this["DateCreated"]; } set { this["DateCreated"] = value; } }
             public DateTime DateModified { get { return (DateTime)this["DateModified"]; } set { this["DateModified"] = value; } }
