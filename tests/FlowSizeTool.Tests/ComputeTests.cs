@@ -47,7 +47,7 @@ namespace FlowSizeTool.Tests
             return rw;
         }
 
-        private ProbePart.ProbePartNumberRow Computed(string fluid, double pressure, double temperature, string flowUnits, double flow)
+        internal ProbePart.ProbePartNumberRow Computed(string fluid, double pressure, double temperature, string flowUnits, double flow)
         {
             ProbePart ds = new ProbePart();
             ProbePart.ProbePartNumberRow rw = NewPart(ds, fluid, pressure, temperature, flowUnits, flow);

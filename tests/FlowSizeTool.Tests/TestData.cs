@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using CustomItems;
 
 namespace FlowSizeTool.Tests
 {
@@ -25,6 +26,22 @@ namespace FlowSizeTool.Tests
         {
             T ds = new T();
             ds.ReadXml(Path.Combine(Folder, document + ".xml"), XmlReadMode.IgnoreSchema);
+            ds.AcceptChanges();
+            return ds;
+        }
+
+        /// <summary>
+        /// A document of the ProbeData.xml that the build packs beside FlowSizeTool.dll (in the bin folder
+        /// of the same configuration as the tests'), read as the program reads it.
+        /// </summary>
+        internal static T Packed<T>(string document) where T : DataSet, new()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            DataStore store = new DataStore();
+            store.ReadXml(Path.Combine(Folder, "..", bin.Substring(bin.LastIndexOf("bin")), "ProbeData.xml"), XmlReadMode.IgnoreSchema);
+            T ds = new T();
+            using (MemoryStream ms = store.GetDocument(document))
+                ds.ReadXml(ms, XmlReadMode.IgnoreSchema);
             ds.AcceptChanges();
             return ds;
         }
