@@ -40,6 +40,10 @@ namespace FlowSizeTool.Tests
         {
             _form.Dispose();
             File.Delete(_file);
+            // The window sets the thread's culture for its language and the settings in memory; other tests expect neither.
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture =
+                System.Globalization.CultureInfo.InvariantCulture;
+            Properties.Settings.Default.Reload();
         }
 
         private T Field<T>(string name)
@@ -66,8 +70,7 @@ namespace FlowSizeTool.Tests
             Assert.Equal(173, rw.DPatMeterMax, 0);
             // Mono's WebBrowser has no HTML engine and drops DocumentText, so the page is read as the pane gets it.
             string html = (string)Call("GetHTMLResults", rw, HTMLResultsTemplates.FullResults);
-            Assert.Contains("FP1", html);
-            Assert.Contains("WATER", html.ToUpperInvariant());
+            Assert.Contains("<td>" + NumberFormatParse.FormatNumeric(rw.DPatMeterMax, NumberRoundingType.DP) + "</td>", html);
         }
 
         [Fact]
