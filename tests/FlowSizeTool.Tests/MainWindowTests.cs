@@ -40,7 +40,9 @@ namespace FlowSizeTool.Tests
         {
             _form.Dispose();
             File.Delete(_file);
-            // The window sets the thread's culture for its language and the settings in memory; other tests expect neither.
+            // The window sets the thread's culture for its language, the settings in memory and the program's rounding;
+            // other tests expect none of them.
+            NumberFormatParse.GetRoundingDigitsEvent -= Program.GetRoundingDigits;
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture =
                 System.Globalization.CultureInfo.InvariantCulture;
             Properties.Settings.Default.Reload();
