@@ -96,6 +96,36 @@ namespace FlowSizeTool.Tests
             }
         }
 
+        [Theory]
+        [InlineData("mnuToolsUnitConverter_Click", "frmUnitConverter")]
+        [InlineData("mnuToolsPipeSizes_Click", "frmPipeSizes")]
+        [InlineData("mnuToolsWaterSteamTable_Click", "frmWaterSteamTable")]
+        [InlineData("mnuToolsZFactor_Click", "frmZFactorEffects")]
+        [InlineData("mnuToolsOptions_Click", "frmOptions")]
+        [InlineData("mnuHelpAbout_Click", "frmAbout")]
+        [InlineData("mnuHelpConstants_Click", "frmConstants")]
+        public void ToolsAndHelpCommandsOpenTheirForms(string handler, string form)
+        {
+            string opened = null;
+            using (Timer closer = new Timer { Interval = 50 })
+            {
+                // The command's dialog is closed as soon as it shows.
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f != _form && f.Modal)
+                        {
+                            opened = f.GetType().Name;
+                            f.Close();
+                            return;
+                        }
+                };
+                closer.Start();
+                Call(handler, this, EventArgs.Empty);
+            }
+            Assert.Equal(form, opened);
+        }
+
         [Fact]
         public void ChangedValueIsUndoneAndRedone()
         {
