@@ -18,10 +18,9 @@ namespace FlowSizeTool.Tests
         {
             // The program looks for ProbeData.xml in the folder that the setting names, else beside the
             // executable, here the test host's.
-            string build = AppDomain.CurrentDomain.BaseDirectory.Replace(Path.Combine("tests", "FlowSizeTool.Tests"), "004_FlowSizeTool");
             string config = Path.Combine(Path.GetTempPath(), "FlowSizeToolData");
             Directory.CreateDirectory(config);
-            File.Copy(Path.Combine(build, Program.ConfigDataFile), Path.Combine(config, Program.ConfigDataFile), true);
+            File.Copy(TestData.PackedFile, Path.Combine(config, Program.ConfigDataFile), true);
             Properties.Settings.Default.ProbeConfigDataDir = config;
             Properties.Settings.Default.Language = 2057;
             // Program.Main sets the libraries' resource culture before it creates the window.

@@ -31,14 +31,25 @@ namespace FlowSizeTool.Tests
         }
 
         /// <summary>
-        /// A document of the ProbeData.xml that the build packs beside FlowSizeTool.dll (in the bin folder
-        /// of the same configuration as the tests'), read as the program reads it.
+        /// The ProbeData.xml that the build packs beside FlowSizeTool.dll, in the bin folder of the same
+        /// configuration as the tests'.
+        /// </summary>
+        internal static string PackedFile
+        {
+            get
+            {
+                string bin = AppDomain.CurrentDomain.BaseDirectory;
+                return Path.Combine(Folder, "..", bin.Substring(bin.LastIndexOf("bin")), "ProbeData.xml");
+            }
+        }
+
+        /// <summary>
+        /// A document of the packed ProbeData.xml, read as the program reads it.
         /// </summary>
         internal static T Packed<T>(string document) where T : DataSet, new()
         {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
             DataStore store = new DataStore();
-            store.ReadXml(Path.Combine(Folder, "..", bin.Substring(bin.LastIndexOf("bin")), "ProbeData.xml"), XmlReadMode.IgnoreSchema);
+            store.ReadXml(PackedFile, XmlReadMode.IgnoreSchema);
             T ds = new T();
             using (MemoryStream ms = store.GetDocument(document))
                 ds.ReadXml(ms, XmlReadMode.IgnoreSchema);
