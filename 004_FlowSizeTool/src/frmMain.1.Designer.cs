@@ -26,7 +26,7 @@ namespace FlowSizeTool
             this.bindingNavigatorMoveNextItem = new CustomItems.ToolStripButtonX();
             this.bindingNavigatorMoveLastItem = new CustomItems.ToolStripButtonX();
             this.bindingNavigatorSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.bindingSrc = new System.Windows.Forms.BindingSource(this.components);
+            this.bindingSrc = new PartBindingSource(this.components);
             this.webResultDisplay = new System.Windows.Forms.WebBrowser();
             this.pnlDesign = new System.Windows.Forms.Panel();
             this.ribbonTitlebar = new DevComponents.DotNetBar.RibbonControl();

@@ -23,6 +23,9 @@ namespace FlowSizeTool
                 // instead of waiting for the control to validate.
                 Binding binder = new Binding("Text", bindingSrc, dsUserData.ProbePartNumber.FluidCategoryColumn.ColumnName);
                 binder.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+                // With formatting enabled, Mono too leaves the category name as it is where it
+                // cannot parse it back into the row, as .NET does.
+                binder.FormattingEnabled = true;
                 binder.Format += FluidCategory_Format;
                 FluidCategory.DataBindings.Add(binder);
 

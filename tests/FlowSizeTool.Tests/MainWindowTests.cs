@@ -60,6 +60,29 @@ namespace FlowSizeTool.Tests
             throw new MissingMethodException(name);
         }
 
+        /// <summary>Runs the command and gives the first dialog it shows this answer; returns the dialog's type name.</summary>
+        private string Answer(DialogResult answer, Action command)
+        {
+            string opened = null;
+            using (Timer closer = new Timer { Interval = 50 })
+            {
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f != _form && f.Modal)
+                        {
+                            opened = f.GetType().Name;
+                            f.DialogResult = answer;
+                            closer.Stop();
+                            return;
+                        }
+                };
+                closer.Start();
+                command();
+            }
+            return opened;
+        }
+
         private ProbePart Parts => Field<ProbePart>("dsUserData");
 
         [Fact]
@@ -105,24 +128,7 @@ namespace FlowSizeTool.Tests
         [InlineData("mnuHelpConstants_Click", "frmConstants")]
         public void ToolsAndHelpCommandsOpenTheirForms(string handler, string form)
         {
-            string opened = null;
-            using (Timer closer = new Timer { Interval = 50 })
-            {
-                // The command's dialog is closed as soon as it shows.
-                closer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                        if (f != _form && f.Modal)
-                        {
-                            opened = f.GetType().Name;
-                            f.Close();
-                            return;
-                        }
-                };
-                closer.Start();
-                Call(handler, this, EventArgs.Empty);
-            }
-            Assert.Equal(form, opened);
+            Assert.Equal(form, Answer(DialogResult.Cancel, () => Call(handler, this, EventArgs.Empty)));
         }
 
         [Fact]
@@ -134,6 +140,19 @@ namespace FlowSizeTool.Tests
             Assert.Equal(1, rw.Quantity);
             Call("Redo");
             Assert.Equal(7, rw.Quantity);
+        }
+
+        [Fact]
+        public void PartIsAddedAndDeleted()
+        {
+            Field<ToolStripButton>("bindingNavigatorAddNewItem").PerformClick();
+            Application.DoEvents();
+            Assert.Equal(2, Parts.ProbePartNumber.Count);
+            Assert.Equal(1, Field<BindingSource>("bindingSrc").Position);
+
+            Assert.NotNull(Answer(DialogResult.Yes, () => Call("DeletePart")));
+            Assert.Equal(1, Parts.ProbePartNumber.Count);
+            Assert.Equal(1, Field<DataGridView>("gridParts").Rows.Count);
         }
     }
 }
