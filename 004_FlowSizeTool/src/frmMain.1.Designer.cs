@@ -573,6 +573,7 @@ namespace FlowSizeTool
             // 
             // pnlDesign: the inputs no other part places
             // 
+            this.pnlDesign.AutoScroll = true;
             this.pnlDesign.Controls.Add(this.NormalFlowUnits);
             this.pnlDesign.Controls.Add(this.MinimumFlowUnits);
             this.pnlDesign.Controls.Add(this.lblFlow);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -55,32 +56,41 @@ namespace FlowSizeTool.Tests
         private object Call(string name, params object[] args)
         {
             foreach (MethodInfo m in typeof(frmMain).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic))
-                if (m.Name == name && m.GetParameters().Length == args.Length)
+                if (m.Name == name && m.GetParameters().Length == args.Length &&
+                    Array.TrueForAll(m.GetParameters(), p => p.ParameterType.IsInstanceOfType(args[p.Position])))
                     return m.Invoke(_form, args);
             throw new MissingMethodException(name);
         }
 
-        /// <summary>Runs the command and gives the first dialog it shows this answer; returns the dialog's type name.</summary>
-        private string Answer(DialogResult answer, Action command)
+        /// <summary>Runs the command and gives the dialogs it shows these answers in turn; returns their type names.</summary>
+        private List<string> Answer(Action command, params DialogResult[] answers)
         {
-            string opened = null;
+            List<Form> opened = new List<Form>();
             using (Timer closer = new Timer { Interval = 50 })
             {
                 closer.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms)
-                        if (f != _form && f.Modal)
+                        if (f != _form && f.Modal && !opened.Contains(f) && opened.Count < answers.Length)
                         {
-                            opened = f.GetType().Name;
-                            f.DialogResult = answer;
-                            closer.Stop();
+                            // OK is given as the user gives it, through the dialog's accept button.
+                            if (answers[opened.Count] == DialogResult.OK && f.AcceptButton != null)
+                                f.AcceptButton.PerformClick();
+                            else
+                                f.DialogResult = answers[opened.Count];
+                            opened.Add(f);
                             return;
                         }
                 };
                 closer.Start();
                 command();
             }
-            return opened;
+            return opened.ConvertAll(f => f.GetType().Name);
+        }
+
+        private void Menu(string handler)
+        {
+            Call(handler, this, EventArgs.Empty);
         }
 
         private ProbePart Parts => Field<ProbePart>("dsUserData");
@@ -108,7 +118,8 @@ namespace FlowSizeTool.Tests
                 Call("StartNew");
                 Assert.True(Parts.ProbePartNumber[0].IsDPatMeterMaxNull());
 
-                Assert.True((bool)Call("LoadDataFrom", saved));
+                // The saved file is the first of the recent files.
+                Menu("mnuStartDoc1_Click");
                 Assert.Equal(1, Parts.ProbePartNumber.Count);
                 Assert.Equal(dp, Parts.ProbePartNumber[0].DPatMeterMax, 6);
             }
@@ -126,9 +137,11 @@ namespace FlowSizeTool.Tests
         [InlineData("mnuToolsOptions_Click", "frmOptions")]
         [InlineData("mnuHelpAbout_Click", "frmAbout")]
         [InlineData("mnuHelpConstants_Click", "frmConstants")]
+        [InlineData("btnToolsKFactor_Click", "frmTestComputation")]
+        [InlineData("btnToolsFlowGraphs_Click", "frmFlowGraphs")]
         public void ToolsAndHelpCommandsOpenTheirForms(string handler, string form)
         {
-            Assert.Equal(form, Answer(DialogResult.Cancel, () => Call(handler, this, EventArgs.Empty)));
+            Assert.Equal(new[] { form }, Answer(() => Menu(handler), DialogResult.Cancel));
         }
 
         [Fact]
@@ -150,9 +163,96 @@ namespace FlowSizeTool.Tests
             Assert.Equal(2, Parts.ProbePartNumber.Count);
             Assert.Equal(1, Field<BindingSource>("bindingSrc").Position);
 
-            Assert.NotNull(Answer(DialogResult.Yes, () => Call("DeletePart")));
+            Assert.Equal(new[] { "MessageBoxForm" }, Answer(() => Menu("mnuEditPartDelete_Click"), DialogResult.Yes));
             Assert.Equal(1, Parts.ProbePartNumber.Count);
             Assert.Equal(1, Field<DataGridView>("gridParts").Rows.Count);
+        }
+
+        [Fact]
+        public void ExitAsksToSaveUnsavedWork()
+        {
+            Parts.ProbePartNumber[0].Quantity = 7;
+            Assert.Equal(new[] { "MessageBoxForm" }, Answer(() => Menu("mnuStartExit_Click"), DialogResult.Cancel));
+            Assert.False(_form.IsDisposed);
+        }
+
+        [Fact]
+        public void PartIsClonedAndMovedUp()
+        {
+            ProbePart.ProbePartNumberRow first = Parts.ProbePartNumber[0];
+            Assert.Equal(new[] { "MessageBoxForm" }, Answer(() => Menu("mnuEditPartClone_Click"), DialogResult.Yes));
+            ProbePart.ProbePartNumberRow clone = Parts.ProbePartNumber[1];
+            Assert.Equal(first.DPatMeterMax, clone.DPatMeterMax);
+
+            Menu("btnPartMoveUp_Click");
+            Assert.Equal(1, clone.DisplayIndex);
+            Assert.Equal(2, first.DisplayIndex);
+        }
+
+        [Fact]
+        public void SearchGoesToThePartFound()
+        {
+            Parts.ProbePartNumber[0].QuotationNotes = "Boiler feed";
+            Field<ToolStripButton>("bindingNavigatorAddNewItem").PerformClick();
+            Field<ToolStripTextBox>("txtSearchParts").Text = "boiler";
+            Menu("btnSearchParts_Click");
+            Assert.Equal(0, Field<BindingSource>("bindingSrc").Position);
+        }
+
+        [Fact]
+        public void PartNumberIsCopied()
+        {
+            Parts.ProbePartNumber[0].FullPartNumber = "FP1-S6-0-CS-N2";
+            Menu("mnuEditCopyPartNumber_Click");
+            Assert.Equal("FP1-S6-0-CS-N2", Clipboard.GetText());
+        }
+
+        [Fact]
+        public void PartsAreExportedToExcel()
+        {
+            string xls = Path.ChangeExtension(_file, ".xml");
+            try
+            {
+                Field<SaveFileDialog>("sfExportToExcel").FileName = xls;
+                Assert.Equal(new[] { "DialogForm" }, Answer(() => Menu("mnuStartExportExcel_Click"), DialogResult.OK));
+                Assert.Contains("Workbook", File.ReadAllText(xls));
+            }
+            finally
+            {
+                File.Delete(xls);
+            }
+        }
+
+        [Fact]
+        public void DocumentsOpenPastTheBusinessRules()
+        {
+            // The part has no probe material yet: the rules say so, and the documents open once the user ignores them.
+            Assert.Contains("Choose a probe material.", Parts.ProbePartNumber[0].ErrorMessages);
+            Assert.Equal(new[] { "frmBusinessRuleError", "frmDocuments" },
+                Answer(() => Menu("mnuDocuments_Click"), DialogResult.Ignore, DialogResult.Cancel));
+        }
+
+        [Fact]
+        public void ViewCommandsArrangeTheWindow()
+        {
+            SplitContainer split = Field<SplitContainer>("splitDesignResults");
+            Menu("mnuViewHorizontal_Click");
+            Assert.Equal(Orientation.Horizontal, split.Orientation);
+            Menu("mnuViewVertical_Click");
+            Assert.Equal(Orientation.Vertical, split.Orientation);
+            Menu("mnuViewResults_Click");
+            Assert.True(split.Panel2Collapsed);
+            Menu("mnuViewDesign_Click");
+            Assert.True(split.Panel1Collapsed);
+        }
+
+        [Fact]
+        public void LanguageRelabelsTheData()
+        {
+            SupportedFluids fluids = Field<SupportedFluids>("dsFluids");
+            string english = fluids.FluidCategory.FindByFluidCategory(1).ShortName;
+            Assert.True((bool)Call("SetLanguage", Languages.French));
+            Assert.NotEqual(english, fluids.FluidCategory.FindByFluidCategory(1).ShortName);
         }
     }
 }
