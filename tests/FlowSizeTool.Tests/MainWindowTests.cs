@@ -108,6 +108,18 @@ namespace FlowSizeTool.Tests
         }
 
         [Fact]
+        public void EnteredFlowIsComputed()
+        {
+            // Half the flow gives a quarter of the DP.
+            double dp = Parts.ProbePartNumber[0].DPatMeterMax;
+            Control flow = Field<Control>("MeterMaxFlow");
+            flow.Text = "50";
+            flow.DataBindings[0].WriteValue();
+            Application.DoEvents();
+            Assert.Equal(dp / 4, Parts.ProbePartNumber[0].DPatMeterMax, 1);
+        }
+
+        [Fact]
         public void SavedFileOpensAgainAfterNew()
         {
             string saved = Path.ChangeExtension(_file, ".saved.twnd");
