@@ -266,5 +266,30 @@ namespace FlowSizeTool.Tests
             Assert.True((bool)Call("SetLanguage", Languages.French));
             Assert.NotEqual(english, fluids.FluidCategory.FindByFluidCategory(1).ShortName);
         }
+
+        [Fact]
+        public void ConfigurationDataIsImported()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                File.Copy(TestData.PackedFile, Path.Combine(dir, "New.xml"));
+                OpenFileDialog open = Field<OpenFileDialog>("ofProductConfig");
+                open.InitialDirectory = dir;
+                open.FileName = "New.xml";
+                // Choose the file, confirm the import, restart later.
+                Assert.Equal(new[] { "DialogForm", "MessageBoxForm", "MessageBoxForm" },
+                    Answer(() => Menu("mnuToolsImportConfigFile_Click"), DialogResult.OK, DialogResult.Yes, DialogResult.No));
+                Assert.Equal(Properties.Settings.Default.AppSettingsPath, Properties.Settings.Default.ProbeConfigDataDir);
+                Assert.True(File.Exists(Path.Combine(Properties.Settings.Default.AppSettingsPath, Program.ConfigDataFile)));
+            }
+            finally
+            {
+                // The import saves the settings; the next tests start from the defaults.
+                Properties.Settings.Default.Reset();
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }
