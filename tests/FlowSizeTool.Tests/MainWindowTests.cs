@@ -256,6 +256,9 @@ namespace FlowSizeTool.Tests
             Assert.True(split.Panel2Collapsed);
             Menu("mnuViewDesign_Click");
             Assert.True(split.Panel1Collapsed);
+            // Closing the description window asks whether it shows again at start.
+            Assert.Equal(new[] { "MessageBoxForm" }, Answer(() => Menu("mnuViewInfoWindow_Click"), DialogResult.Yes));
+            Assert.False((bool)Call("IsDescriptionWindowVisible"));
         }
 
         [Fact]
