@@ -38,9 +38,11 @@ namespace FlowMeter
             Relations.Add("FK_ProbePartNumber_CheckList", ProbePartNumber.PKColumn, CheckList.ProbePartNumberColumn);
         }
 
+        /// <summary>A copy from the clipboard: the typed tables, filled from the serialized data.</summary>
         protected ProbePart(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
-            : base(info, context)
+            : this()
         {
+            GetSerializationData(info, context);
         }
 
         public ProbePartNumberDataTable ProbePartNumber { get { return (ProbePartNumberDataTable)Tables["ProbePartNumber"]; } }

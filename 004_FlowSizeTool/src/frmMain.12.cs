@@ -653,7 +653,7 @@ namespace FlowSizeTool
                 }
 
                 //copy data to clipboard
-                Clipboard.SetDataObject(ds,true,5,50);
+                Clipboard.SetDataObject(new DataObject(ds),true,5,50);
                 return true;
 
             }

@@ -202,6 +202,16 @@ namespace FlowSizeTool.Tests
         }
 
         [Fact]
+        public void CopiedPartIsPasted()
+        {
+            Menu("mnuEditCopyPart_Click");
+            Menu("mnuEditPastePart_Click");
+            Assert.Equal(2, Parts.ProbePartNumber.Count);
+            Assert.Equal(Parts.ProbePartNumber[0].DPatMeterMax, Parts.ProbePartNumber[1].DPatMeterMax);
+            Assert.NotEqual(Parts.ProbePartNumber[0].PK, Parts.ProbePartNumber[1].PK);
+        }
+
+        [Fact]
         public void SearchGoesToThePartFound()
         {
             Parts.ProbePartNumber[0].QuotationNotes = "Boiler feed";
