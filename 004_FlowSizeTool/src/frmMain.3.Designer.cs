@@ -792,6 +792,7 @@ this.btnSearchParts});
             // 
             this.txtSearchParts.Name = "txtSearchParts";
             this.txtSearchParts.Size = new System.Drawing.Size(50, 25);
+            this.txtSearchParts.TextBox.MinimumSize = this.txtSearchParts.Size;
             this.txtSearchParts.ToolTipText = "Search all parts";
             this.txtSearchParts.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSearchParts_KeyDown);
             this.txtSearchParts.TextChanged += new System.EventHandler(this.txtSearchParts_TextChanged);

@@ -36,6 +36,23 @@ namespace DevComponents.DotNetBar.Controls
         private readonly Button _Button = new Button();
         private ToolStripDropDown _Popup;
 
+        /// <summary>A pop-up that leaves its keys to the hosted control and lets go of the keyboard when it closes:
+        /// Mono's Close keeps a pop-up as the keyboard capture (keys go to it, hidden), which only an item click or a
+        /// dismissal releases.</summary>
+        private class Popup : ToolStripDropDown
+        {
+            protected override bool ProcessDialogKey(Keys keyData)
+            {
+                return false;
+            }
+
+            protected override void OnClosed(ToolStripDropDownClosedEventArgs e)
+            {
+                OnItemClicked(new ToolStripItemClickedEventArgs(null));
+                base.OnClosed(e);
+            }
+        }
+
         public TextBoxDropDown()
         {
             _TextBox.Dock = DockStyle.Fill;
@@ -136,10 +153,15 @@ namespace DevComponents.DotNetBar.Controls
                 return;
             if (DropDownControl.Width < Width)
                 DropDownControl.Width = Width;
-            _Popup = new ToolStripDropDown();
-            _Popup.Padding = Padding.Empty;
-            _Popup.Items.Add(new ToolStripControlHost(DropDownControl) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = DropDownControl.Size });
-            _Popup.Closed += Popup_Closed;
+            // One pop-up for the box's life, so that closing it disposes neither it nor the hosted control.
+            if (_Popup == null)
+            {
+                _Popup = new Popup();
+                _Popup.Padding = Padding.Empty;
+                _Popup.Items.Add(new ToolStripControlHost(DropDownControl) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false });
+                _Popup.Closed += (s, e) => PopupClose?.Invoke(this, EventArgs.Empty);
+            }
+            _Popup.Items[0].Size = DropDownControl.Size;
             _Popup.Show(this, new Point(0, Height));
             DropDownControl.Focus();
         }
@@ -150,14 +172,11 @@ namespace DevComponents.DotNetBar.Controls
                 _Popup.Close();
         }
 
-        private void Popup_Closed(object sender, ToolStripDropDownClosedEventArgs e)
+        protected override void Dispose(bool disposing)
         {
-            ToolStripDropDown popup = (ToolStripDropDown)sender;
-            // Hand the control back so that the pop-up's disposal leaves it alive for the next opening.
-            ((ToolStripControlHost)popup.Items[0]).Control.Parent = null;
-            popup.Dispose();
-            _Popup = null;
-            PopupClose?.Invoke(this, EventArgs.Empty);
+            if (disposing && _Popup != null)
+                _Popup.Dispose();
+            base.Dispose(disposing);
         }
     }
 

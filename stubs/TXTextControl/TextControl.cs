@@ -321,6 +321,12 @@ namespace TXTextControl
             return key == Keys.Left || key == Keys.Right || key == Keys.Up || key == Keys.Down || base.IsInputKey(keyData);
         }
 
+        /// <summary>While the text may be edited, every printable character is typed, not taken as a menu mnemonic.</summary>
+        protected override bool IsInputChar(char charCode)
+        {
+            return EditMode == EditMode.Edit && !char.IsControl(charCode) || base.IsInputChar(charCode);
+        }
+
         /// <summary>Moves the caret with the arrow, Home and End keys; Backspace and Delete remove the selection or the
         /// character before or after the caret when the text may be edited.</summary>
         protected override void OnKeyDown(KeyEventArgs e)

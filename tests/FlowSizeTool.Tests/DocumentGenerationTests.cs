@@ -123,8 +123,8 @@ namespace FlowSizeTool.Tests
                 frm.ProcessFieldsAfterLoad = true;
                 frm.Show();
                 Application.DoEvents();
-                TXTextControlX tc = frm.GetTextControl();
-                tc.Selection.Text = "Quote. ";
+                // Typed as the user types, 'e' (the Edit menu's mnemonic) too.
+                UserInput.Run(() => UserInput.Click(frm.GetTextControl(), 8), () => UserInput.Xdotool("key Home type \"Quote. \""));
                 ((ToolStripMenuItem)frm.MainMenuStrip.Items["mnuFile"]).DropDownItems["mnuSave"].PerformClick();
 
                 Assert.Equal(DialogResult.OK, frm.DialogResult);

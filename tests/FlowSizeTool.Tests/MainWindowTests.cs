@@ -120,6 +120,27 @@ namespace FlowSizeTool.Tests
         }
 
         [Fact]
+        public void FluidPickerTakesAChoiceAndLeavesTheKeysToTheWindow()
+        {
+            TextBoxGalleryX fluid = Field<TextBoxGalleryX>("Fluid");
+            Control pressure = Field<Control>("FluidPressure");
+            // Open the list with its button, choose the next fluid with the keys, type into another box, open and
+            // close the list again.
+            _form.Size = new System.Drawing.Size(1270, 1000);
+            UserInput.Run(
+                () => UserInput.Click(fluid, -8),
+                () => UserInput.Xdotool("key Down Return"),
+                () => UserInput.Click(pressure, 8),
+                () => UserInput.Xdotool("key ctrl+a 7"),
+                () => UserInput.Click(fluid, -8),
+                () => UserInput.Xdotool("key Escape"));
+
+            Assert.Equal("SEAWATER", Parts.Fluids[0].Fluid);
+            Assert.Equal("7", pressure.Text);
+            Assert.False(fluid.IsPopupOpen);
+        }
+
+        [Fact]
         public void SavedFileOpensAgainAfterNew()
         {
             string saved = Path.ChangeExtension(_file, ".saved.twnd");
@@ -216,8 +237,12 @@ namespace FlowSizeTool.Tests
         {
             Parts.ProbePartNumber[0].QuotationNotes = "Boiler feed";
             Field<ToolStripButton>("bindingNavigatorAddNewItem").PerformClick();
-            Field<ToolStripTextBox>("txtSearchParts").Text = "boiler";
-            Menu("btnSearchParts_Click");
+            // Typed into the navigator's search box, which shows (a message box would hold the test's loop), then Enter.
+            _form.Size = new System.Drawing.Size(1270, 1000);
+            Application.DoEvents();
+            ToolStripTextBox search = Field<ToolStripTextBox>("txtSearchParts");
+            Assert.NotEqual(0, search.Width);
+            UserInput.Run(() => UserInput.Click(search.TextBox, 8), () => UserInput.Xdotool("type boiler"), () => UserInput.Xdotool("key Return"));
             Assert.Equal(0, Field<BindingSource>("bindingSrc").Position);
         }
 
