@@ -158,12 +158,17 @@ namespace DevComponents.DotNetBar.Controls
             {
                 _Popup = new Popup();
                 _Popup.Padding = Padding.Empty;
+                _Popup.Font = Font;
                 _Popup.Items.Add(new ToolStripControlHost(DropDownControl) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false });
                 _Popup.Closed += (s, e) => PopupClose?.Invoke(this, EventArgs.Empty);
             }
+            // The control shows at the pop-up's corner whatever its place and visibility on the form it was designed on.
             _Popup.Items[0].Size = DropDownControl.Size;
+            DropDownControl.Location = Point.Empty;
+            DropDownControl.Visible = true;
             _Popup.Show(this, new Point(0, Height));
-            DropDownControl.Focus();
+            if (!DropDownControl.ContainsFocus)
+                DropDownControl.Focus();
         }
 
         public void CloseDropDown()
