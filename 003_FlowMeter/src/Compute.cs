@@ -1457,6 +1457,24 @@ namespace FlowMeter
                     rwTB.EndEdit();
                 crClear = ComputeResults.PartialCompute | ComputeResults.OutputParametersChanged;
             }
+            if (!rwTB.IsMaxVNull())
+            {
+                if (bBeginEndEdit)
+                    rwTB.BeginEdit();
+                rwTB.SetMaxVNull();
+                if (bBeginEndEdit)
+                    rwTB.EndEdit();
+                crClear = ComputeResults.PartialCompute | ComputeResults.OutputParametersChanged;
+            }
+            if (!rwTB.IsMinimumVNull())
+            {
+                if (bBeginEndEdit)
+                    rwTB.BeginEdit();
+                rwTB.SetMinimumVNull();
+                if (bBeginEndEdit)
+                    rwTB.EndEdit();
+                crClear = ComputeResults.PartialCompute | ComputeResults.OutputParametersChanged;
+            }
             
             if (!rwTB.IsUnsupportedLengthNull())
             {

@@ -6,10 +6,14 @@ namespace FlowSizeTool
     /// <summary>
     /// The binding source of the parts. Its AddingNew handler adds the new row to the table itself;
     /// AddNew then only makes that row current, as .NET's BindingSource does. Mono's adds the row
-    /// to the list once more, which a DataView refuses.
+    /// to the list once more, which a DataView refuses. When the current row changes (an edit in
+    /// code, ResetCurrentItem) or the list is reset, its controls show the row again, as .NET's
+    /// currency manager has them do; Mono's does so only when another row becomes current.
     /// </summary>
     internal class PartBindingSource : BindingSource
     {
+        private bool _Showing;
+
         public PartBindingSource(IContainer container)
             : base(container)
         {
@@ -30,6 +34,30 @@ namespace FlowSizeTool
             if (List.Count == count)
                 Position = Add(e.NewObject);
             return e.NewObject;
+        }
+
+        protected override void OnListChanged(ListChangedEventArgs e)
+        {
+            base.OnListChanged(e);
+            if (_Showing || CurrencyManager == null || Position < 0 || CurrencyManager.IsBindingSuspended ||
+                (e.ListChangedType != ListChangedType.Reset && (e.ListChangedType != ListChangedType.ItemChanged || e.NewIndex != Position)))
+                return;
+            _Showing = true;
+            try
+            {
+                // As in .NET, what the controls are shown is not written back to the row meanwhile.
+                foreach (Binding binding in CurrencyManager.Bindings)
+                {
+                    DataSourceUpdateMode mode = binding.DataSourceUpdateMode;
+                    binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                    binding.ReadValue();
+                    binding.DataSourceUpdateMode = mode;
+                }
+            }
+            finally
+            {
+                _Showing = false;
+            }
         }
     }
 }

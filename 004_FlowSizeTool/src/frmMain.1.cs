@@ -190,7 +190,13 @@ namespace FlowSizeTool
         {
             ProbePart.ProbePartNumberRow rw = GetRow();
             if (rw != null)
+            {
+                // What the computation changes joins the last step (the part added, deleted or changed), so that no
+                // undo step holds computed values alone.
+                _Undo.GroupNextUndoWithPreviousIfPossible();
                 ComputeAndDisplayResults(rw, false, true, true, true, true);
+                _Undo.GroupUndos = false;
+            }
             UpdateUI();
         }
 

@@ -67,6 +67,18 @@ namespace DevComponents.DotNetBar.Controls
             ValueMember = value;
         }
 
+        /// <summary>
+        /// Keeps the chosen item when the bound list changes, as .NET's combo box does (its currency manager keeps its
+        /// place); Mono's fills the list again with nothing chosen.
+        /// </summary>
+        protected override void SetItemsCore(System.Collections.IList value)
+        {
+            object kept = SelectedValue;
+            base.SetItemsCore(value);
+            if (kept != null && SelectedIndex < 0)
+                SelectedValue = kept;
+        }
+
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             if (PreventEnterBeep && e.KeyChar == '\r')

@@ -98,6 +98,7 @@ namespace FlowSizeTool.Tests
             Assert.Equal(ComputeResults.UnacceptableInputs, compute.ComputeNow(rw, false) & ComputeResults.ErrorFlags);
             Assert.False(string.IsNullOrEmpty(compute.ErrorMessage));
             Assert.True(rw.IsDPatMeterMaxNull());
+            Assert.True(rw.IsMeterMaxVNull() && rw.IsMaxVNull() && rw.IsNormalVNull() && rw.IsMinimumVNull());
         }
     }
 }

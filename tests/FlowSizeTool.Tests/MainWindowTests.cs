@@ -120,6 +120,28 @@ namespace FlowSizeTool.Tests
         }
 
         [Fact]
+        public void OpenedPartIsShownAndKeepsShowingItsValues()
+        {
+            Control pressure = Field<Control>("FluidPressure");
+            Assert.Equal("5", pressure.Text);
+            Assert.Equal("102.26", Field<Control>("PipeDiameterOrHeight").Text);
+
+            pressure.Text = "7";
+            pressure.DataBindings[0].WriteValue();
+            Call("Undo");
+            Assert.Equal("5", pressure.Text);
+            Call("Redo");
+            Assert.Equal("7", pressure.Text);
+
+            // A gas for a new part fills the unit lists anew; the part's units stay chosen.
+            Call("StartNew");
+            Field<TextBoxGalleryX>("Fluid").SelectedValue = "N2";
+            Application.DoEvents();
+            Assert.Equal("kg/m³", Field<Control>("FluidDensityUnits").Text);
+            Assert.Equal("m³/h", Field<Control>("MeterMaxFlowUnits").Text);
+        }
+
+        [Fact]
         public void FluidPickerTakesAChoiceAndLeavesTheKeysToTheWindow()
         {
             TextBoxGalleryX fluid = Field<TextBoxGalleryX>("Fluid");
@@ -199,6 +221,12 @@ namespace FlowSizeTool.Tests
             Assert.Equal(new[] { "MessageBoxForm" }, Answer(() => Menu("mnuEditPartDelete_Click"), DialogResult.Yes));
             Assert.Equal(1, Parts.ProbePartNumber.Count);
             Assert.Equal(1, Field<DataGridView>("gridParts").Rows.Count);
+
+            // Each undo takes back one of them, the computation that followed with it.
+            Call("Undo");
+            Assert.Equal(2, Field<BindingSource>("bindingSrc").Count);
+            Call("Undo");
+            Assert.Equal(1, Field<BindingSource>("bindingSrc").Count);
         }
 
         [Fact]
