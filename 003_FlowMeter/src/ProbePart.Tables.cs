@@ -642,7 +642,10 @@ namespace FlowMeter
                 double pr = uPressure.ConvertPressureTo_BarA(part.OperatingPressure, part.OperatingPressureUnits) / (double)rwFL["CriticalPressureBarA"];
                 double b0 = 0.083 - 0.422 / Math.Pow(tr, 1.6);
                 double b1 = 0.139 - 0.172 / Math.Pow(tr, 4.2);
-                ZFactor = NumberFormatParse.RoundNumeric(1 + (b0 + (double)rwFL["AcentricFactor"] * b1) * pr / tr, NumberRoundingType.Z);
+                // Written only when it differs, so that recomputing an opened part leaves it unchanged.
+                double z = NumberFormatParse.RoundNumeric(1 + (b0 + (double)rwFL["AcentricFactor"] * b1) * pr / tr, NumberRoundingType.Z);
+                if (IsNull("ZFactor") || ZFactor != z)
+                    ZFactor = z;
                 return true;
             }
 
@@ -675,8 +678,10 @@ namespace FlowMeter
                     kgm3 = rwFL.Density;
                 if (kgm3 == null)
                     return false;
-                OperatingDensity = NumberFormatParse.RoundNumeric(
+                double density = NumberFormatParse.RoundNumeric(
                     dsUD.ConvertDensityFrom_kgm3(kgm3.Value, part.OperatingDensityUnits, p, t, ZFactor, rwFL.IsGas, dsSteam), NumberRoundingType.Density);
+                if (IsNull("OperatingDensity") || OperatingDensity != density)
+                    OperatingDensity = density;
                 return true;
             }
         }
@@ -938,11 +943,11 @@ namespace FlowMeter
                 row["Version"] = version;
             }
 
+            /// <summary>Marks the file's row; a file being read gets its own row after its parts, so none is made here.</summary>
             public void SetLastUpdated(FilePropertiesUpdatedLastType type)
             {
-                if (Rows.Count < 1)
-                    CreateNew();
-                Rows[0]["LastUpdated"] = (int)type;
+                if (Rows.Count > 0)
+                    Rows[0]["LastUpdated"] = (int)type;
             }
 
             public FilePropertiesUpdatedLastType GetLastUpdated()

@@ -133,6 +133,9 @@ namespace FlowSizeTool
 
             if (string.IsNullOrEmpty(_loadfilename) || !LoadDataFrom(_loadfilename))
                 StartNew();
+            // Mono binds the tag grid's columns to the tag rows only once a part is there to relate them to.
+            gridTagSerial.DataSource = null;
+            gridTagSerial.DataSource = fKProbePartNumberItemKeysBindingSource;
         }
 
         private void frmMain_Shown(object sender, EventArgs e)

@@ -138,11 +138,6 @@ namespace FlowSizeTool
             this.serialKeyDataGridViewTextBoxColumn.Name = "serialKeyDataGridViewTextBoxColumn";
             this.serialKeyDataGridViewTextBoxColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
-            // fKProbePartNumberItemKeysBindingSource
-            // 
-            this.fKProbePartNumberItemKeysBindingSource.DataMember = "FK_ProbePartNumber_ItemKeys";
-            this.fKProbePartNumberItemKeysBindingSource.DataSource = this.bindingSrc;
-            // 
             // bindingSrc
             // 
             this.bindingSrc.DataMember = "ProbePartNumber";
@@ -150,6 +145,11 @@ namespace FlowSizeTool
             this.bindingSrc.Sort = "DisplayIndex";
             this.bindingSrc.AddingNew += new System.ComponentModel.AddingNewEventHandler(this.bindingSrc_AddingNew);
             this.bindingSrc.PositionChanged += new System.EventHandler(this.bindingSrc_PositionChanged);
+            // 
+            // fKProbePartNumberItemKeysBindingSource
+            // 
+            this.fKProbePartNumberItemKeysBindingSource.DataMember = "FK_ProbePartNumber_ItemKeys";
+            this.fKProbePartNumberItemKeysBindingSource.DataSource = this.bindingSrc;
             // 
             // dsUserData
             // 

@@ -524,6 +524,7 @@ namespace FlowSizeTool
                 bindingSrc.EndEdit();
                 gridParts.EndEdit();
                 gridTagSerial.EndEdit();
+                fKProbePartNumberItemKeysBindingSource.EndEdit();
 
                 if (dsUserData.CustomerData.Count>0)
                     dsUserData.CustomerData[0].EndEdit();

@@ -2,6 +2,7 @@
 // TextBoxX: a WinForms TextBox that takes a highlight colour while it has the focus, shows a
 // grey cue text while it is empty and frames itself in its Border's colour when one is set.
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -13,10 +14,17 @@ namespace DevComponents.DotNetBar.Controls
         private Color _BackColor;
         private bool _Highlighted;
         private string _WatermarkText = string.Empty;
+        private string _Shown;
 
         public TextBoxX()
         {
             Border.StyleChanged += (s, e) => Invalidate();
+            // The text a binding last showed (after the program's own Format handlers).
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (e.Action == CollectionChangeAction.Add)
+                    ((Binding)e.Element).Format += (sender, format) => _Shown = format.Value == DBNull.Value ? string.Empty : Convert.ToString(format.Value);
+            };
         }
 
         public ElementStyle Border { get; } = new ElementStyle();
@@ -51,6 +59,15 @@ namespace DevComponents.DotNetBar.Controls
             }
             base.OnLeave(e);
             Invalidate();
+        }
+
+        /// <summary>A bound box that still shows what its binding put in it is not validated, so the binding writes
+        /// back only a box that was changed, as .NET's does; Mono's writes every box back (a blank one as 0) whenever the
+        /// form validates, closing included.</summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            if (DataBindings.Count == 0 || Text != _Shown)
+                base.OnValidating(e);
         }
 
         protected override void WndProc(ref Message m)

@@ -142,6 +142,34 @@ namespace FlowSizeTool.Tests
         }
 
         [Fact]
+        public void TagNumberTypedIntoTheGridIsSavedAndReadBack()
+        {
+            string saved = Path.ChangeExtension(_file, ".tags.twnd");
+            try
+            {
+                _form.Size = new System.Drawing.Size(1270, 1000);
+                Field<ToolStripButton>("bindingNavigatorAddNewItem").PerformClick();
+                DataGridView grid = Field<DataGridView>("gridTagSerial");
+                UserInput.Run(() =>
+                {
+                    System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(1, 0, false);
+                    System.Drawing.Point p = grid.PointToScreen(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                    UserInput.Xdotool("mousemove " + p.X + " " + p.Y + " sleep 0.2 click 1");
+                }, () => UserInput.Xdotool("type FT-101"), () => UserInput.Xdotool("key Return"));
+                Assert.True((bool)Call("SaveDataAs", saved));
+                Call("LoadDataFrom", saved);
+                Field<BindingSource>("bindingSrc").Position = 1;
+                Assert.Equal("FT-101", grid.Rows[0].Cells[1].Value);
+                // Opened and not changed, the file is left without a question.
+                Assert.Empty(Answer(() => Menu("mnuStartNew_Click"), DialogResult.Cancel));
+            }
+            finally
+            {
+                File.Delete(saved);
+            }
+        }
+
+        [Fact]
         public void FluidPickerTakesAChoiceAndLeavesTheKeysToTheWindow()
         {
             TextBoxGalleryX fluid = Field<TextBoxGalleryX>("Fluid");
@@ -232,9 +260,13 @@ namespace FlowSizeTool.Tests
         [Fact]
         public void ExitAsksToSaveUnsavedWork()
         {
+            // A new file, with the customer and file rows the program makes.
+            Call("StartNew");
             Parts.ProbePartNumber[0].Quantity = 7;
             Assert.Equal(new[] { "MessageBoxForm" }, Answer(() => Menu("mnuStartExit_Click"), DialogResult.Cancel));
             Assert.False(_form.IsDisposed);
+            Assert.Equal(new[] { "MessageBoxForm" }, Answer(() => Menu("mnuStartExit_Click"), DialogResult.No));
+            Assert.True(_form.IsDisposed);
         }
 
         [Fact]
