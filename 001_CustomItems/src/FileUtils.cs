@@ -47,9 +47,9 @@ namespace CustomItems
                 dir = Path.GetTempPath();
             }
 
-            if (!dir.EndsWith(@"\"))
+            if (!dir.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
-                dir += @"\";
+                dir += Path.DirectorySeparatorChar;
             }
 
             string name = fInfo.Name;

@@ -99,7 +99,8 @@ namespace FlowMeter
             if (item == null)
                 return;
             view[column + "ShortName"] = item["ShortName"];
-            if (view.Table.Columns.Contains(column + "LongDescription"))
+            // An item without a long description leaves the view's default: the column refuses nulls.
+            if (view.Table.Columns.Contains(column + "LongDescription") && !item.IsNull("LongDescription"))
                 view[column + "LongDescription"] = item["LongDescription"];
         }
 

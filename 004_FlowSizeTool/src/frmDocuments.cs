@@ -618,8 +618,8 @@ namespace FlowSizeTool
         /// </summary>
         private void CreateEditViewDocument()
         {
-            // btnOK has DialogResult.OK in the designer, and the button sets it on the form before
-            // this handler runs, so resetting it to None keeps the dialog open after Create/Edit.
+            // The dialog stays open after Create/Edit: btnOK gives the form no result (Mono would
+            // apply one after this handler), and None is kept here.
             this.DialogResult = DialogResult.None;
             
             if (!CanOK())
@@ -863,7 +863,7 @@ namespace FlowSizeTool
                     return;
                 }
                 // The default button is No, so pressing Enter does not delete.
-                if (CustomItems.MessageBox.Show(Properties.Resources.Query_DeleteDocument, rwDoc.DocTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                if (CustomItems.MessageBox.Show(String.Format(Properties.Resources.Query_DeleteDocument, rwDoc.DocTitle), rwDoc.DocTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                 {
                     return;
                 }

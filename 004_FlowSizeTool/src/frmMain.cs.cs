@@ -424,7 +424,11 @@ namespace FlowSizeTool
 
                 using (var v = new ProbePartView())
                 {
-                    v.CreateView(dsUserData, dsModels, uPressure, uTemperature, uDensity, uLength, dsFluids);
+                    if (!v.CreateView(dsUserData, dsModels, uPressure, uTemperature, uDensity, uLength, dsFluids))
+                    {
+                        CustomItems.MessageBox.Show(Properties.Resources.Error_ExportToExcel, Properties.Resources.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return false;
+                    }
 
                     if (ExcelWriter.ExcelExport(v, sfExportToExcel.FileName, true) == DialogResult.OK)
                         return true;

@@ -18,12 +18,20 @@ namespace FlowSizeTool.Tests
         private readonly ProbePart _parts = new ProbePart();
         private readonly TXTextControlX _tc = new TXTextControlX();
 
-        /// <summary>A file with two parts: water at 60 m³/h and nitrogen at 600 Nm³/h normal flow.</summary>
+        /// <summary>A file with two parts: water at 60 m³/h and nitrogen at 600 Nm³/h normal flow, their options
+        /// chosen (some have no long description).</summary>
         public DocumentsTests()
         {
             ResourceCulture.LCID = 2057;
             ComputeTests.NewPart(_parts, "WATER", 5, 20, "m³/h", 100);
             ComputeTests.NewPart(_parts, "N2", 11, 20, "Nm³/h", 1000);
+            foreach (ProbePart.ProbePartNumberRow rw in _parts.ProbePartNumber)
+            {
+                rw.Model_ProbeMaterial = "S6";
+                rw.Model_IsoValve = "0";
+                rw.Model_PipeMaterial = "CS";
+                rw.Model_DPConnection = "N2";
+            }
         }
 
         public void Dispose()

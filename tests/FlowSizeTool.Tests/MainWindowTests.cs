@@ -320,9 +320,20 @@ namespace FlowSizeTool.Tests
             string xls = Path.ChangeExtension(_file, ".xml");
             try
             {
+                // Two parts with their options chosen, some of which have no long description.
+                ProbePart.ProbePartNumberRow rw = Parts.ProbePartNumber[0];
+                rw.Model_ProbeMaterial = "S6";
+                rw.Model_IsoValve = "0";
+                rw.Model_PipeMaterial = "CS";
+                rw.Model_DPConnection = "N2";
+                Menu("mnuEditCopyPart_Click");
+                Menu("mnuEditPastePart_Click");
                 Field<SaveFileDialog>("sfExportToExcel").FileName = xls;
-                Assert.Equal(new[] { "DialogForm" }, Answer(() => Menu("mnuStartExportExcel_Click"), DialogResult.OK));
-                Assert.Contains("Workbook", File.ReadAllText(xls));
+                // The file dialog, and no failure message after it.
+                Assert.Equal(new[] { "DialogForm" }, Answer(() => Menu("mnuStartExportExcel_Click"), DialogResult.OK, DialogResult.OK));
+                // The parts' sheet: the heading and a row a part.
+                System.Xml.Linq.XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
+                Assert.Equal(3, System.Linq.Enumerable.Count(System.Linq.Enumerable.First(System.Xml.Linq.XDocument.Load(xls).Descendants(ss + "Worksheet")).Descendants(ss + "Row")));
             }
             finally
             {
