@@ -897,7 +897,7 @@ namespace FlowSizeTool
 
         private string ConfigVersionInfo
         {
-            get { return dsConfig.ReadVersion(FlowSizeTool.Properties.Settings.Default.ProbeConfigDataDir); }
+            get { return dsConfig.ReadVersion(Path.Combine(FlowSizeTool.Properties.Settings.Default.ProbeConfigDataDir, Program.ConfigDataFile)); }
         }
 
         private enum FlowRateCheck

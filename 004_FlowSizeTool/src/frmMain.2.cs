@@ -596,7 +596,7 @@ namespace FlowSizeTool
             }
             catch
             {
-                CustomItems.MessageBox.Show(Properties.Resources.OnlineDataSheetError, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                CustomItems.MessageBox.Show(String.Format(Properties.Resources.OnlineDataSheetError, Properties.Resources.ApplicationTitle), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 

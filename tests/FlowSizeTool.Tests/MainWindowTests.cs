@@ -170,6 +170,13 @@ namespace FlowSizeTool.Tests
         }
 
         [Fact]
+        public void AboutNamesTheFolderThatHoldsTheData()
+        {
+            string info = (string)typeof(frmMain).GetProperty("ConfigVersionInfo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_form);
+            Assert.EndsWith("Stored in " + Path.Combine(Path.GetTempPath(), "FlowSizeToolData"), info);
+        }
+
+        [Fact]
         public void FluidPickerTakesAChoiceAndLeavesTheKeysToTheWindow()
         {
             TextBoxGalleryX fluid = Field<TextBoxGalleryX>("Fluid");
