@@ -140,7 +140,8 @@ namespace CustomItems
         Documents = 3,
         ProbePart = Part,
         Customer = CustomerData,
-        DocBuilder = Documents,
+        // The parts changed last, after the documents, so the documents' fields are filled again.
+        DocBuilder = Part,
         Both = 4,
     }
     public enum NumberRoundingType

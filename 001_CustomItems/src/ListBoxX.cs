@@ -576,7 +576,7 @@ namespace CustomItems
         /// </summary>
         /// <param name="value">The SelectedValue you're interested in</param>
         /// <returns></returns>
-        private string GetDisplayName(object value)
+        internal string GetDisplayName(object value)
         {
             if (_dt == null)
                 return string.Empty;

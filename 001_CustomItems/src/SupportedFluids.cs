@@ -241,12 +241,12 @@ namespace CustomItems
             public string Info(UnitsPressure uP, UnitsTemperature uT, UnitsDensity uD)
             {
                 StringBuilder sb = new StringBuilder();
-                sb.AppendFormat("<b>{0}</b><br/>{1}", ShortName, FluidCategoryName);
+                sb.AppendFormat("<b>{0}</b><br>{1}", ShortName, FluidCategoryName);
                 if (!IsNull("MolecularWeight"))
-                    sb.AppendFormat("<br/>{0} {1}", UnitName(uD.Density.FindByUnitName(Constants.MW_Units), Constants.MW_Units),
+                    sb.AppendFormat("<br>{0} {1}", UnitName(uD.Density.FindByUnitName(Constants.MW_Units), Constants.MW_Units),
                         NumberFormatParse.FormatNumeric(MolecularWeight, NumberRoundingType.Density));
                 if (!IsNull("Density"))
-                    sb.AppendFormat("<br/>{0} {1} ({2} {3}, {4} {5})",
+                    sb.AppendFormat("<br>{0} {1} ({2} {3}, {4} {5})",
                         NumberFormatParse.FormatNumeric(Density, NumberRoundingType.Density), UnitName(uD.Density.FindByUnitName(Constants.kgm3_Units), Constants.kgm3_Units),
                         NumberFormatParse.FormatNumeric(Constants.STP_BarA, NumberRoundingType.Pressure), UnitName(uP.Pressure.FindByUnitName(Constants.BarA_Units), Constants.BarA_Units),
                         NumberFormatParse.FormatNumeric(Constants.STP68F_Temp, NumberRoundingType.Temperature), UnitName(uT.Temperature.FindByUnitName(Constants.DegC_Units), Constants.DegC_Units));

@@ -218,7 +218,8 @@ namespace CustomItems
         }
 
         /// <summary>
-        /// A typed description picks its value; emptied text clears the choice.
+        /// A typed description picks its value; emptied text clears the choice; other text gives way
+        /// to the chosen value's.
         /// </summary>
         private void TextBox_Leave(Object sender, EventArgs e)
         {
@@ -242,6 +243,9 @@ namespace CustomItems
                     return;
                 }
             }
+
+            // Text that names no value shows the chosen value again.
+            this.Text = _List.GetDisplayName(this.SelectedValue);
         }
 
         #endregion Private Instance Methods

@@ -214,17 +214,22 @@ namespace FlowMeter
                     return found;
                 foreach (ProbePartNumberRow row in Parts())
                 {
-                    foreach (DataColumn column in Columns)
-                    {
-                        if (column.DataType == typeof(string) && !row.IsNull(column)
-                            && ((string)row[column]).IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0)
-                        {
-                            found.Add(row);
-                            break;
-                        }
-                    }
+                    // Tag and serial numbers are in the part's ItemKeys rows.
+                    List<DataRow> rows = new List<DataRow>(row.GetItemKeysRows());
+                    rows.Insert(0, row);
+                    if (rows.Exists(r => HoldsText(r, text)))
+                        found.Add(row);
                 }
                 return found;
+            }
+
+            private static bool HoldsText(DataRow row, string text)
+            {
+                foreach (DataColumn column in row.Table.Columns)
+                    if (column.DataType == typeof(string) && !row.IsNull(column)
+                        && ((string)row[column]).IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0)
+                        return true;
+                return false;
             }
 
             private List<ProbePartNumberRow> Parts()
@@ -279,6 +284,10 @@ namespace FlowMeter
             public void CloneFrom(ProbePartNumberRow source)
             {
                 CopyColumns(source);
+                // The new row's own child rows (its default tag row) give way to the source's.
+                foreach (DataRelation relation in Table.ChildRelations)
+                    foreach (DataRow child in GetChildRows(relation))
+                        child.Delete();
                 CopyChildRows(source);
             }
 

@@ -903,19 +903,25 @@ namespace FlowSizeTool
                 if (string.IsNullOrEmpty(Properties.Settings.Default.LetterHeadTemplateFile))
                 {
                     // With no letterhead file set, the first BasicHeaderFooter template for the
-                    // current culture in title-sorted order is used. If there is none, no layout
+                    // current culture's language in title-sorted order is used, else the first
+                    // English one, as PopulateView lists templates. If there is none, no layout
                     // is applied.
-                    FlowMeter.ProbeData.TemplatesRow rwQuoteHeaderFooter = null;
+                    Languages lang = TextStrings.GetLanguagueFromLCID(ResourceCulture.LCID);
+                    FlowMeter.ProbeData.TemplatesRow rwQuoteHeaderFooter = null, rwEnglish = null;
                     foreach (DataRowView drv in _templatesDT.DefaultView)
                     {
                         FlowMeter.ProbeData.TemplatesRow rwT = (FlowMeter.ProbeData.TemplatesRow)drv.Row;
 
-                        if (rwT.RowState != DataRowState.Deleted && rwT.DocGroup == (int)DocumentGroup.BasicHeaderFooter && rwT.LocaleID == ResourceCulture.LCID)
+                        if (rwT.RowState != DataRowState.Deleted && rwT.DocGroup == (int)DocumentGroup.BasicHeaderFooter && rwT.LocaleID == (int)lang)
                         {
                             rwQuoteHeaderFooter = rwT;
                             break;
                         }
+                        if (rwEnglish == null && rwT.RowState != DataRowState.Deleted && rwT.DocGroup == (int)DocumentGroup.BasicHeaderFooter && rwT.LocaleID == (int)Languages.English)
+                            rwEnglish = rwT;
                     }
+                    if (rwQuoteHeaderFooter == null)
+                        rwQuoteHeaderFooter = rwEnglish;
                     if (rwQuoteHeaderFooter == null)
                     {
                         return null;

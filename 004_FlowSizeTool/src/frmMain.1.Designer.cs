@@ -236,7 +236,7 @@ namespace FlowSizeTool
             this.Currency = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.lblSellPrice = new System.Windows.Forms.Label();
             this.gridTagSerial = new System.Windows.Forms.DataGridView();
-            this.fKProbePartNumberItemKeysBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.fKProbePartNumberItemKeysBindingSource = new PartBindingSource(this.components);
             this.mnuDocuments = new DevComponents.DotNetBar.ButtonItem();
             this.AccessoriesOther = new CustomItems.TextBoxGalleryX();
             this.AccessoriesPipeFittings = new CustomItems.TextBoxGalleryX();

@@ -733,9 +733,7 @@ namespace FlowSizeTool
                     FlowMeter.ProbePart.ProbePartNumberRow rwPasted = dsUserData.ProbePartNumber.FindByDisplayIndex((int)DisplayIndex);
                     if (rwPasted != null)
                     {
-                        // Position is taken from the table's row order, which assumes the binding
-                        // source lists rows in that same order.
-                        int rwPos = dsUserData.ProbePartNumber.Rows.IndexOf(rwPasted);
+                        int rwPos = bindingSrc.Find("PK", rwPasted.PK);
                         bindingSrc.Position = rwPos;
                     }
                 }

@@ -189,14 +189,15 @@ namespace FlowSizeTool
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // The designer gives this button DialogResult.OK. Resetting it to None keeps the
-            // dialog open so the user can correct the input.
+            // This button gives the form no result (Mono would close on one after this handler).
+            // None keeps the dialog open so the user can correct the input.
             if (!this.CheckData())
             {
                 this.DialogResult = System.Windows.Forms.DialogResult.None;
                 return;
             }
 
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();
         }
 

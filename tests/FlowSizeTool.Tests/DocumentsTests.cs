@@ -37,6 +37,7 @@ namespace FlowSizeTool.Tests
         public void Dispose()
         {
             _tc.Dispose();
+            ResourceCulture.LCID = 2057;
         }
 
         /// <summary>As frmMain fills each editor's text control: the view of the parts and the GA drawings.</summary>
@@ -82,7 +83,7 @@ namespace FlowSizeTool.Tests
         {
             frmDocuments frm = new frmDocuments(_models.Templates, _parts.Documents);
             frm.SetProbeData += SetProbeData;
-            frm.GetLastUpdated += () => FilePropertiesUpdatedLastType.Empty;
+            frm.GetLastUpdated += _parts.FileProperties.GetLastUpdated;
             frm.Show();
             Application.DoEvents();
             return frm;
@@ -95,9 +96,40 @@ namespace FlowSizeTool.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Opens the chosen document in the editor and closes it; true when the editor asks to fill its
+        /// fields again.</summary>
+        private static bool ReopeningAsks(frmDocuments frm)
+        {
+            bool asked = false;
+            EventHandler idle = (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        asked = true;
+                        f.DialogResult = DialogResult.No;
+                    }
+                    else if (f is frmEditor && f.Visible)
+                        f.DialogResult = DialogResult.Cancel;
+            };
+            Application.Idle += idle;
+            try
+            {
+                Get<Button>(frm, "btnOK").PerformClick();
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+            return asked;
+        }
+
         [Fact]
         public void QuoteIsMadeFromItsTemplateForBothPartsAndStoredInTheFile()
         {
+            // A language without templates of its own gets the English ones, with their header and footer.
+            ResourceCulture.LCID = 1033;
+            _parts.FileProperties.CreateNew();
             using (frmDocuments frm = ShowDocuments())
             {
                 Select(frm, "Quote");
@@ -113,6 +145,14 @@ namespace FlowSizeTool.Tests
                 Assert.DoesNotContain("Price each", text);
                 Assert.Equal("Differential-pressure flow probes", _tc.Sections[1].HeadersAndFooters.GetItem(HeaderFooterType.Header).Selection.Text);
                 Assert.Contains(Get<ListView>(frm, "viewDocs").Items.Cast<ListViewItem>(), i => i.Text == doc.DocTitle);
+
+                // As frmMain marks the file: the document changed last, then a part.
+                _parts.FileProperties.SetLastUpdated(FilePropertiesUpdatedLastType.Documents);
+                Select(frm, doc.DocTitle);
+                Assert.False(ReopeningAsks(frm));
+                _parts.ProbePartNumber[0].NormalFlow = 50;
+                _parts.FileProperties.SetLastUpdated(FilePropertiesUpdatedLastType.ProbePart);
+                Assert.True(ReopeningAsks(frm));
             }
         }
 

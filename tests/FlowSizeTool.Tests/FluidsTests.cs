@@ -32,7 +32,7 @@ namespace FlowSizeTool.Tests
 
             string info = fluids.GetFluidLibraryRow("N2").Info(TestData.Load<UnitsPressure>("Pressure"),
                 TestData.Load<UnitsTemperature>("Temperature"), TestData.Load<UnitsDensity>("Density"));
-            Assert.Equal("<b>Nitrogen</b><br/>Gas (Normvolumen)<br/>M.W. 28.014", info);
+            Assert.Equal("<b>Nitrogen</b><br>Gas (Normvolumen)<br>M.W. 28.014", info);
             Assert.Equal("Gas mixture", fluids.GetGasMixtureRow().ShortName);
             Assert.True(fluids.CanComputeDensity("N2") && !fluids.CanComputeDensity("USERGAS"));
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CustomItems;
@@ -190,11 +191,24 @@ namespace FlowSizeTool.Tests
                 () => UserInput.Click(pressure, 8),
                 () => UserInput.Xdotool("key ctrl+a 7"),
                 () => UserInput.Click(fluid, -8),
-                () => UserInput.Xdotool("key Escape"));
+                () => UserInput.Xdotool("key Escape"),
+                // Text that names no fluid gives way to the part's fluid when the box is left.
+                () => UserInput.Click(fluid, 8),
+                () => UserInput.Xdotool("key ctrl+a type 30"),
+                () => UserInput.Click(pressure, 8),
+                // The focus leaves the box a little after the click.
+                () => { });
 
             Assert.Equal("SEAWATER", Parts.Fluids[0].Fluid);
+            Assert.Equal("Sea water", fluid.Text);
             Assert.Equal("7", pressure.Text);
             Assert.False(fluid.IsPopupOpen);
+
+            // The fluid's info tip is sized by its line breaks, one for each line after the first.
+            Menu("btnFluidInfo_Click");
+            UtilityForms.frmHelpTip tip = Application.OpenForms.OfType<UtilityForms.frmHelpTip>().Single();
+            Assert.Equal(2, tip.Controls[0].Text.ToUpper().Split(new[] { "<BR>" }, StringSplitOptions.None).Length - 1);
+            tip.Close();
         }
 
         [Fact]
@@ -280,9 +294,17 @@ namespace FlowSizeTool.Tests
         public void PartIsClonedAndMovedUp()
         {
             ProbePart.ProbePartNumberRow first = Parts.ProbePartNumber[0];
+            first.Quantity = 2;
+            first.UpdateTagSerialNumbers(true);
+            first.GetItemKeysRows()[0]["TagKey"] = "FT-101";
+            first.GetItemKeysRows()[1]["TagKey"] = "FT-102";
+            // The second tag row is current: the clone's tag rows are shown from there.
+            DataGridView tags = Field<DataGridView>("gridTagSerial");
+            tags.CurrentCell = tags.Rows[1].Cells[1];
             Assert.Equal(new[] { "MessageBoxForm" }, Answer(() => Menu("mnuEditPartClone_Click"), DialogResult.Yes));
             ProbePart.ProbePartNumberRow clone = Parts.ProbePartNumber[1];
             Assert.Equal(first.DPatMeterMax, clone.DPatMeterMax);
+            Assert.Equal(new[] { "FT-101", "FT-102" }, Array.ConvertAll(clone.GetItemKeysRows(), k => k["TagKey"]));
 
             Menu("btnPartMoveUp_Click");
             Assert.Equal(1, clone.DisplayIndex);
@@ -297,6 +319,15 @@ namespace FlowSizeTool.Tests
             Assert.Equal(2, Parts.ProbePartNumber.Count);
             Assert.Equal(Parts.ProbePartNumber[0].DPatMeterMax, Parts.ProbePartNumber[1].DPatMeterMax);
             Assert.NotEqual(Parts.ProbePartNumber[0].PK, Parts.ProbePartNumber[1].PK);
+            BindingSource parts = Field<BindingSource>("bindingSrc");
+            Assert.Same(Parts.ProbePartNumber[1], ((System.Data.DataRowView)parts.Current).Row);
+
+            // Pasted with the parts grid's button at the first part, it goes in at #1 and is shown.
+            parts.Position = 0;
+            Menu("btnPartPaste_Click");
+            ProbePart.ProbePartNumberRow pasted = Parts.ProbePartNumber[2];
+            Assert.Equal(1, pasted.DisplayIndex);
+            Assert.Same(pasted, ((System.Data.DataRowView)parts.Current).Row);
         }
 
         [Fact]
@@ -311,6 +342,12 @@ namespace FlowSizeTool.Tests
             Assert.NotEqual(0, search.Width);
             UserInput.Run(() => UserInput.Click(search.TextBox, 8), () => UserInput.Xdotool("type boiler"), () => UserInput.Xdotool("key Return"));
             Assert.Equal(0, Field<BindingSource>("bindingSrc").Position);
+
+            // A tag number is found in the part's tag rows.
+            Parts.ProbePartNumber[1].GetItemKeysRows()[0]["TagKey"] = "FT-101";
+            search.Text = "FT-101";
+            Assert.Empty(Answer(() => Menu("btnSearchParts_Click"), DialogResult.OK));
+            Assert.Equal(1, Field<BindingSource>("bindingSrc").Position);
         }
 
         [Fact]

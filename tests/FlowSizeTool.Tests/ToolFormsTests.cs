@@ -190,5 +190,37 @@ namespace FlowSizeTool.Tests
                 Assert.Contains("Enter the pipe's inside diameter (or height and width).", Assert.Single(messages));
             }
         }
+
+        [Fact]
+        public void CustomLengthsStayOpenOnARefusedEntry()
+        {
+            ProbePart.ProbePartNumberRow rw = Computed("WATER", 5, 20, "m³/h", 100);
+            using (frmUserCustomLengths frm = new frmUserCustomLengths(_fluids, _uF, _uD, _uL, _uV, _uP, _uDP, _uT, new Lookups(), _models, _steam, rw))
+            using (Timer user = new Timer { Interval = 100 })
+            {
+                // OK with a ticked, empty override, then, the dialog still shown, with a length.
+                int step = 0;
+                bool shown = false;
+                user.Tick += (s, e) =>
+                {
+                    user.Stop();
+                    if (step++ == 0)
+                    {
+                        Find<CheckBox>(frm, "chkUserRetractedLength").Checked = true;
+                        Find<Button>(frm, "btnOK").PerformClick();
+                        user.Start();
+                        return;
+                    }
+                    shown = frm.Visible;
+                    Find<TextBoxX>(frm, "txtRetractedLength").Text = "900";
+                    Find<Button>(frm, "btnOK").PerformClick();
+                };
+                DialogResult result = DialogResult.None;
+                List<string> messages = AnsweringMessageBoxes(() => { user.Start(); result = frm.ShowDialog(); });
+                Assert.Single(messages);
+                Assert.True(shown);
+                Assert.Equal(DialogResult.OK, result);
+            }
+        }
     }
 }
