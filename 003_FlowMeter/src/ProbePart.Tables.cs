@@ -215,9 +215,7 @@ namespace FlowMeter
                 foreach (ProbePartNumberRow row in Parts())
                 {
                     // Tag and serial numbers are in the part's ItemKeys rows.
-                    List<DataRow> rows = new List<DataRow>(row.GetItemKeysRows());
-                    rows.Insert(0, row);
-                    if (rows.Exists(r => HoldsText(r, text)))
+                    if (HoldsText(row, text) || Array.Exists(row.GetItemKeysRows(), k => HoldsText(k, text)))
                         found.Add(row);
                 }
                 return found;

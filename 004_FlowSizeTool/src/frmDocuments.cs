@@ -912,12 +912,14 @@ namespace FlowSizeTool
                     {
                         FlowMeter.ProbeData.TemplatesRow rwT = (FlowMeter.ProbeData.TemplatesRow)drv.Row;
 
-                        if (rwT.RowState != DataRowState.Deleted && rwT.DocGroup == (int)DocumentGroup.BasicHeaderFooter && rwT.LocaleID == (int)lang)
+                        if (rwT.RowState == DataRowState.Deleted || rwT.DocGroup != (int)DocumentGroup.BasicHeaderFooter)
+                            continue;
+                        if (rwT.LocaleID == (int)lang)
                         {
                             rwQuoteHeaderFooter = rwT;
                             break;
                         }
-                        if (rwEnglish == null && rwT.RowState != DataRowState.Deleted && rwT.DocGroup == (int)DocumentGroup.BasicHeaderFooter && rwT.LocaleID == (int)Languages.English)
+                        if (rwEnglish == null && rwT.LocaleID == (int)Languages.English)
                             rwEnglish = rwT;
                     }
                     if (rwQuoteHeaderFooter == null)
