@@ -81,8 +81,16 @@ namespace CustomItems
 
                 prevDateIdx = 0;
                 colIdx = 0;
+                var lastEnd = txt.Length;
                 foreach (Match m in pattern.Matches(txt))
                 {
+                    // Stops at the last header index, so a line with more fields than the
+                    // header cannot index past headerFields. Extra fields are dropped.
+                    if (colIdx >= headerFields.Count - 1)
+                    {
+                        lastEnd = m.Index;
+                        break;
+                    }
                     // Header names that are not columns, including cleared unmatched ones, go to
                     // the language store only when a TextString key was made.
                     if (dt.Columns.Contains(headerFields[colIdx]))
@@ -92,17 +100,13 @@ namespace CustomItems
 
                     prevDateIdx = m.Index;
                     colIdx++;
-                    // Stops before the last header index, so a line with more fields than the
-                    // header cannot index past headerFields. Extra fields are dropped.
-                    if (colIdx >= headerFields.Count - 1)
-                        break;
                 }
 
                 //pick up last one not handled in loop
                 if (dt.Columns.Contains(headerFields[colIdx]))
-                    InsertData(dt, rw, headerFields[colIdx], ParseStringToString(txt, prevDateIdx, txt.Length));
+                    InsertData(dt, rw, headerFields[colIdx], ParseStringToString(txt, prevDateIdx, lastEnd));
                 else if (firstGUID != Guid.Empty) // could be a language column
-                    dsTxtStrs.SetStringForLanguage(firstGUID, headerFields[colIdx], ParseStringToString(txt, prevDateIdx, txt.Length));
+                    dsTxtStrs.SetStringForLanguage(firstGUID, headerFields[colIdx], ParseStringToString(txt, prevDateIdx, lastEnd));
 
                 dt.Rows.Add(rw);
                 txt = sr.ReadLine();
@@ -124,9 +128,8 @@ namespace CustomItems
             var pattern = new Regex(",(?=([^\"]*\"[^\"]*\")*(?![^\"]*\"))");
             var mc = pattern.Matches(txt);
 
-            // Reset clears rows and also the columns, so the check against existing columns below
-            // finds none.
-            dt.Reset();
+            // Clear removes only the rows, so existing columns are still checked below.
+            dt.Clear();
 
             //Use header to setup/validate datatable
             for (var i = 0; i < mc.Count + 1; i++)
@@ -399,12 +402,12 @@ namespace CustomItems
         }
 
         /// <summary>
-        /// end is exclusive. A slice starting at a separator comma drops it. start must be inside
-        /// str, so an empty line would throw.
+        /// end is exclusive. A slice starting at a separator comma drops it. An empty slice gives
+        /// an empty string.
         /// </summary>
         public static string ParseStringToString(string str, int start, int end)
         {
-            if (str[start] == ',')
+            if (start < end && str[start] == ',')
                 start++;
             return RemoveDelimiters(str.Substring(start, end - start));
         }
