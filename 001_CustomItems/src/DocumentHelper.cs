@@ -143,7 +143,7 @@ namespace CustomItems
                 throw new System.Exception(@"Calling ParseHTMLNode yet not a HTML target");
 
             // Reset first so that settings from the previous placeholder never leak into this one;
-            // Layout and RowLayout are not reset here and carry over.
+            // RowLayout is not reset here and carries over.
             Clear();
             foreach (HtmlAttribute attr in nd.Attributes)
             {
@@ -727,6 +727,9 @@ namespace CustomItems
             _listsep = String.Empty;
             _after = String.Empty;
             _empty = String.Empty;
+            _true = String.Empty;
+            _false = String.Empty;
+            _layout = String.Empty;
         }
 
         /// <summary>
