@@ -244,9 +244,9 @@ namespace CustomItems
                 NativeMethods.FILEGROUPDESCRIPTORW fgd = (NativeMethods.FILEGROUPDESCRIPTORW)Marshal.PtrToStructure(pMem, typeof(NativeMethods.FILEGROUPDESCRIPTORW));
                 fds = new NativeMethods.FILEDESCRIPTOR[fgd.cItems];
                 
-                // This skips by the size of a pointer, so the first descriptor is found at offset
-                // 4 in a 32-bit process and offset 8 in a 64-bit one.
-                pMem = (IntPtr)((byte*)pMem + Marshal.SizeOf(pMem)); //To offset past count
+                // This skips the 4-byte count, so the first descriptor is found at offset
+                // 4 in both 32-bit and 64-bit processes.
+                pMem = (IntPtr)((byte*)pMem + sizeof(uint)); //To offset past count
                   
                 for (int i = 0; i < fgd.cItems; ++i)
                 {
