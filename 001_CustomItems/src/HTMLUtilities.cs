@@ -45,8 +45,7 @@ namespace CustomItems
 
         /// <summary>
         /// Builds the CF_HTML header. Offsets are UTF-8 byte counts. Since every placeholder is
-        /// padded to six digits, the header length counted from the template with its "{0:000000}"
-        /// placeholders is not the length of the formatted header.
+        /// padded to six digits, the header is counted with its placeholders formatted.
         /// </summary>
         public static string WrapHTMLFragment(string htmlTxt, out Encoding enc)
         {
@@ -54,7 +53,7 @@ namespace CustomItems
             const string txt = "Version:0.9\r\nStartHTML:{0:000000}\r\nEndHTML:{1:000000}\r\nStartFragment:{2:000000}\r\nEndFragment:{3:000000}\r\n";
             var strStartText = "<html>\r\n<head>\r\n<meta http-equiv=\"Content-Type\" content=\"text/html; charset=" + enc.WebName + "\">\r\n<title>HTML clipboard</title>\r\n</head>\r\n<body>\r\n<!--StartFragment-->\r\n";
             const string strEndText = "<!--EndFragment-->\r\n</body>\r\n</html>\r\n";
-            var intStartHTML = enc.GetByteCount(txt);
+            var intStartHTML = enc.GetByteCount(string.Format(txt, 0, 0, 0, 0));
             var intPrefixLen = enc.GetByteCount(strStartText);
             var intHTMLLen = enc.GetByteCount(htmlTxt);
             var intPostfixLen = enc.GetByteCount(strEndText);
