@@ -101,7 +101,13 @@ namespace CustomItems
 
                 // Unparsable text falls back to the bound nearest zero that lies in range: min
                 // when the range is all positive, max when it is all negative, otherwise 0.
-                if (!double.TryParse(val.ToString(), out dbval))
+                string text = val.ToString();
+                if (nrt == NumberRoundingType.Percentage && text.EndsWith("%"))
+                {
+                    text = text.Substring(0, text.Length - 1);
+                }
+
+                if (!double.TryParse(text, out dbval))
                 {
                     if (min > 0)
                     {
@@ -115,9 +121,9 @@ namespace CustomItems
                     return 0;
                 }
 
-                // Without a "%" sign, typed percent text is taken as whole percents, so "15" is
-                // stored as 0.15.
-                if (nrt == NumberRoundingType.Percentage && !val.ToString().Contains("%"))
+                // Typed percent text is taken as whole percents, with or without a trailing "%"
+                // sign, so "15" and "15%" are stored as 0.15.
+                if (nrt == NumberRoundingType.Percentage)
                 {
                     dbval /= 100;
                 }

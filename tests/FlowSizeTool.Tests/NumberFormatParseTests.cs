@@ -25,6 +25,8 @@ namespace FlowSizeTool.Tests
         public void PercentTextIsAFractionAndMoneyRoundsHalfAwayFromZero()
         {
             Assert.Equal(0.15, NumberFormatParse.ParseNumeric("15", 0.0, 1.0, NumberRoundingType.Percentage));
+            // As the Discount box shows a percentage, with its sign.
+            Assert.Equal(0.15, NumberFormatParse.ParseNumeric("15%", 0.0, 1.0, NumberRoundingType.Percentage));
             Assert.Equal(2.35, NumberFormatParse.ParseNumeric("2.345", NumberRoundingType.Money));
         }
 
