@@ -64,9 +64,9 @@ namespace CustomItems
                     }
                     if (numChars > 0)
                         double.TryParse(p1.Substring(c1, numChars), out dbl1);
-                    // c1 now points just past the number. The loop's c1++ skips one more
-                    // character, and c2++ at the next step lines up with it.
-                    c1 = j;
+                    // c1 now points at the last character of the number. The loop's c1++ moves to
+                    // the character after it, and c2++ at the next step lines up with it.
+                    c1 = j - 1;
 
                     //get second number
                     numChars = 0;
@@ -78,7 +78,7 @@ namespace CustomItems
                     }
                     if (numChars > 0)
                         double.TryParse(p2.Substring(c2, numChars), out dbl2);
-                    c2 = j;
+                    c2 = j - 1;
 
                     //compare numbers alone
                     var diff = dbl1.CompareTo(dbl2);
