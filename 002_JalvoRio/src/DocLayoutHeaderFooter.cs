@@ -57,15 +57,19 @@ namespace JalvoRio
                     HeaderFooter firstPageHeader = txt.Sections[i].HeadersAndFooters.GetItem(HeaderFooterType.FirstPageHeader);
                     if (firstPageHeader != null)
                     {
-                        // Only items not connected to the previous section are stored. A connected
-                        // item shows the previous section's content, so it adds nothing to the
-                        // list. Because of this, a list can hold fewer entries than there are
-                        // sections.
+                        // Only content of items not connected to the previous section is stored. A
+                        // connected item shows the previous section's content, so a null entry holds
+                        // its place. A section without the item adds nothing, so a list can hold
+                        // fewer entries than there are sections.
                         if (firstPageHeader.ConnectedToPrevious == false)
                         {
                             firstPageHeader.Selection.Save(out pData, BinaryStreamType.InternalUnicodeFormat);
                             _lstFirstPageHeaders.Add(pData);
 						}
+                        else
+                        {
+                            _lstFirstPageHeaders.Add(null);
+                        }
 					}
 
                     HeaderFooter firstPageFooter = txt.Sections[i].HeadersAndFooters.GetItem(HeaderFooterType.FirstPageFooter);
@@ -75,6 +79,10 @@ namespace JalvoRio
                         {
                             firstPageFooter.Selection.Save(out pData, BinaryStreamType.InternalUnicodeFormat);
                             _lstFirstPageFooters.Add(pData);
+                        }
+                        else
+                        {
+                            _lstFirstPageFooters.Add(null);
                         }
                     }
                        
@@ -86,6 +94,10 @@ namespace JalvoRio
                             header.Selection.Save(out pData, BinaryStreamType.InternalUnicodeFormat);
                             _lstHeaders.Add(pData);
                         }
+                        else
+                        {
+                            _lstHeaders.Add(null);
+                        }
                     }
 
                     HeaderFooter footer = txt.Sections[i].HeadersAndFooters.GetItem(HeaderFooterType.Footer);
@@ -95,6 +107,10 @@ namespace JalvoRio
                         {
                             footer.Selection.Save(out pData, BinaryStreamType.InternalUnicodeFormat);
                             _lstFooters.Add(pData);
+                        }
+                        else
+                        {
+                            _lstFooters.Add(null);
                         }
 					}
 					// Per-section layout is added after the document-level entry, which keeps the
@@ -176,7 +192,10 @@ namespace JalvoRio
                         }
                         if (header != null)
                         {
-                            header.Selection.Load(_lstFirstPageHeaders[i - 1], BinaryStreamType.InternalUnicodeFormat);
+                            if (_lstFirstPageHeaders[i - 1] != null)
+                                header.Selection.Load(_lstFirstPageHeaders[i - 1], BinaryStreamType.InternalUnicodeFormat);
+                            else
+                                header.ConnectedToPrevious = true;
                         }
                     }
                     if (_lstFirstPageFooters.Count >= i)
@@ -189,12 +208,15 @@ namespace JalvoRio
                         }
                         if (footer != null)
                         {
-                            footer.Selection.Load(_lstFirstPageFooters[i - 1], BinaryStreamType.InternalUnicodeFormat);
+                            if (_lstFirstPageFooters[i - 1] != null)
+                                footer.Selection.Load(_lstFirstPageFooters[i - 1], BinaryStreamType.InternalUnicodeFormat);
+                            else
+                                footer.ConnectedToPrevious = true;
 						}    
 					}                        
 
-                    // A normal header is always recreated. Sections past the stored count get an
-                    // empty one that is connected to the previous section.
+                    // A normal header is always recreated. Sections past the stored count, or with a
+                    // null entry, get an empty one that is connected to the previous section.
                     HeaderFooter header2 = txt.Sections[i].HeadersAndFooters.GetItem(HeaderFooterType.Header);
                     if (header2 == null)
                     {
@@ -203,7 +225,7 @@ namespace JalvoRio
                     }
                     if (header2 != null)
                     {
-                        if (_lstHeaders.Count >= i)
+                        if (_lstHeaders.Count >= i && _lstHeaders[i - 1] != null)
                         {
                             header2.Selection.Load(_lstHeaders[i - 1], BinaryStreamType.InternalUnicodeFormat);
                             // Disconnecting keeps the loaded content from being replaced by the
@@ -226,7 +248,7 @@ namespace JalvoRio
                     }
                     if (footer2 != null)
                     {
-                        if (_lstFooters.Count >= i)
+                        if (_lstFooters.Count >= i && _lstFooters[i - 1] != null)
                         {
                             footer2.Selection.Load(_lstFooters[i - 1], BinaryStreamType.InternalUnicodeFormat);
                             footer2.ConnectedToPrevious = false;
