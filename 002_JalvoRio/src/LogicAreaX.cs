@@ -530,8 +530,8 @@ namespace JalvoRio
                     if (cpEnd < cpStart)
                     {
                         // if in the wrong order, swap
-                        cpEnd = otherField.Start + otherField.Length;
-                        cpStart = _textfield.Start;
+                        cpStart = otherField.Start + otherField.Length - 1;
+                        cpEnd = _textfield.Start;
                     }
 
                     // select the text
