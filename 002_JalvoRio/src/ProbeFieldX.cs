@@ -209,9 +209,9 @@ namespace JalvoRio
 			{
 				_ht["Data"] = value;
 				// Appends whatever dotted suffix the DottedNotationForTable handler returns for
-				// the new table; with no handler attached this throws, and the earlier Data value
-				// is already overwritten.
-				_ht["Data"] += DottedNotationForTable(value);
+				// the new table; with no handler attached nothing is appended.
+				DottedNotationForTableDelegate handler = DottedNotationForTable;
+				_ht["Data"] += (handler != null) ? handler(value) : string.Empty;
 			}
 
 			return true;
