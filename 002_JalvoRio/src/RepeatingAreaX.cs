@@ -793,7 +793,10 @@ namespace JalvoRio
 
                     // clear these, we can't handle it.
                     if (!bTableHandled)
+                    {
                         table = null;
+                        tc.Selection = new TXTextControl.Selection(iCPStart, 0);
+                    }
                 }
 
                 // Plain copy: the selection starts at iCPStart, so the saved bytes hold only the
