@@ -474,12 +474,15 @@ namespace FlowMeter
                 }
             }
 
-            // These lengths are kept from the previous call when the row field is null, because
-            // they are not reset to null here.
+            // These lengths are reset to null when the row field is null.
             if (!rwTB.IsPipeSONull())
                 _flangefitlen_mm = (Nullable<double>)_dsUL.ConvertLengthTo_mm(rwTB.PipeSO, rwTB.PipeSOUnits);
+            else
+                _flangefitlen_mm = null;
             if (!rwTB.IsPipeLVNull())
                 _isovalvelen_mm = (Nullable<double>)_dsUL.ConvertLengthTo_mm(rwTB.PipeLV, rwTB.PipeLVUnits);
+            else
+                _isovalvelen_mm = null;
             
             if (warningFlag)
                 return ComputeResults.PartialCompute | (crComp & ComputeResults.ParametersMask);

@@ -71,6 +71,17 @@ namespace FlowSizeTool.Tests
             Assert.Equal(100 / a * 10000 / 3600, rw.MeterMaxV, 2);
             Assert.True(rw.DPatMin < rw.DPatNormal && rw.DPatNormal < rw.DPatMax);
             Assert.False(rw.IsInsertedLengthNull() || rw.IsUnsupportedLengthNull());
+
+            // The program computes every part with one Compute: a standoff of the part before does not carry over.
+            double inserted = rw.InsertedLength;
+            Compute compute = NewCompute();
+            rw.PipeSO = 150;
+            rw.PipeSOUnits = "mm";
+            compute.ComputeNow(rw, false);
+            Assert.NotEqual(inserted, rw.InsertedLength);
+            rw.SetPipeSONull();
+            compute.ComputeNow(rw, false);
+            Assert.Equal(inserted, rw.InsertedLength);
         }
 
         [Fact]
