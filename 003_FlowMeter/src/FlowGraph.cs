@@ -99,6 +99,10 @@ namespace FlowMeter
 				{
 					_ZFactor = _rwTB.ZFactor;
 				}
+				else
+				{
+					_ZFactor = null;
+				}
 
 				return(true);
 			}
