@@ -12,7 +12,7 @@ namespace FlowMeter
         {
             get
             {
-                return FlowMeter.Properties.Resources.Culture.LCID;
+                return (FlowMeter.Properties.Resources.Culture ?? CultureInfo.CurrentUICulture).LCID;
             }
             set
             {
