@@ -367,6 +367,7 @@ namespace CustomItems
 					catch
 					{   
 						// Create the declaration section.             
+						_fileXML.RemoveAll();
 						XmlDeclaration newChild = _fileXML.CreateXmlDeclaration("1.0", null, null);
 						// A missing or unreadable file gives a fresh document holding only a
 						// declaration and the Settings root.

@@ -412,6 +412,7 @@ namespace FlowSizeTool
                     catch
                     {
                         // Create a dummy document with the declaration and root.
+                        _fileXML.RemoveAll();
                         XmlDeclaration dec = _fileXML.CreateXmlDeclaration("1.0", null, null);
                         // This branch runs when the file is missing or unreadable. It builds a
                         // fresh document with a declaration and the Settings root, so SetValue

@@ -1,3 +1,5 @@
+using System;
+using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
@@ -28,6 +30,21 @@ namespace FlowSizeTool.Tests
             File.WriteAllText(file, "<Settings><Item>1</Item></Settings>");
             Assert.False(DataFileVersionUpdater.CheckandLoadDataFile(file, new ProbePart()));
             File.Delete(file);
+        }
+
+        [Fact]
+        public void SettingsAreSavedOverATruncatedSettingsFile()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "FlowSizeTool.Settings");
+            // As an interrupted save leaves it.
+            File.WriteAllText(file, "<?xml version=\"1.0\"?>\n<Settings>\n  <Language>2057</Lang");
+            FileFlexibleSettingsProvider provider = new FileFlexibleSettingsProvider { AppSettingsPath = dir, AppSettingsFile = "FlowSizeTool.Settings" };
+            SettingsProperty language = new SettingsProperty("Language") { PropertyType = typeof(int), DefaultValue = "2057" };
+            provider.SetPropertyValues(null, new SettingsPropertyValueCollection { new SettingsPropertyValue(language) { PropertyValue = 1036 } });
+            Assert.Contains("<Language>1036</Language>", File.ReadAllText(file));
+            Directory.Delete(dir, true);
         }
 
         [Fact]
