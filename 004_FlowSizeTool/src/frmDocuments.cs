@@ -106,10 +106,10 @@ namespace FlowSizeTool
 
             try
             {
-                // The toggle is hidden here and shown again only if FillListWithTemplates skips a
-                // non-default quote template.
+                // The toggle stays shown while checked. Otherwise it is hidden here and shown again
+                // only if FillListWithTemplates skips a non-default quote template.
                 viewDocs.Items.Clear();
-                btnShowHideQuoteTemplates.Visible = false;
+                btnShowHideQuoteTemplates.Visible = btnShowHideQuoteTemplates.Checked;
 
                 //  Templates - only show the most appropriate language
                 _templatesDT.DefaultView.Sort = _templatesDT.DocTitleColumn.ColumnName;
@@ -164,7 +164,7 @@ namespace FlowSizeTool
                                 Properties.Settings.Default.DefaultQuoteTemplate, StringComparison.OrdinalIgnoreCase) != 0)
                             {
                                 // A non-default quote template is hidden unless the toggle is
-                                // checked, and hiding one is the only thing that reveals the
+                                // checked, and hiding one is what reveals the unchecked
                                 // toggle. With no default quote template set, all quote templates
                                 // are listed.
                                 btnShowHideQuoteTemplates.Visible = true;

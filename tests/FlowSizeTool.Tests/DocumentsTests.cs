@@ -157,6 +157,29 @@ namespace FlowSizeTool.Tests
         }
 
         [Fact]
+        public void NonDefaultQuoteTemplatesAreShownAndHiddenAgain()
+        {
+            Properties.Settings.Default.DefaultQuoteTemplate = "Equipment Quote";
+            try
+            {
+                using (frmDocuments frm = ShowDocuments())
+                {
+                    ListView view = Get<ListView>(frm, "viewDocs");
+                    Button toggle = Get<Button>(frm, "btnShowHideQuoteTemplates");
+                    int listed = view.Items.Count;
+                    toggle.PerformClick();
+                    Assert.True(view.Items.Count > listed);
+                    toggle.PerformClick();
+                    Assert.Equal(listed, view.Items.Count);
+                }
+            }
+            finally
+            {
+                Properties.Settings.Default.DefaultQuoteTemplate = string.Empty;
+            }
+        }
+
+        [Fact]
         public void DroppedFileIsStoredAndShownAgain()
         {
             string path = Path.Combine(Path.GetTempPath(), "Site survey.rtf");
