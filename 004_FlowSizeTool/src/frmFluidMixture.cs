@@ -624,17 +624,17 @@ namespace FlowSizeTool
       // validate fluid mixture
       if (!NumberFormatParse.Equal(GetTotalPercentage(), 1D)) { return false; }
       Int32 count = 0;
-      foreach (SupportedFluids.FluidLibraryRow rw in dsFluids.FluidLibrary)
+      foreach (ProbePart.FluidsRow rw in dsUserData.Fluids)
       {
         if (rw.RowState == DataRowState.Deleted) { continue; }
         if (rw.RowState == DataRowState.Detached) { continue; }
-        if (rw.IsNull(dsFluids.FluidLibrary.FluidColumn)) { continue; }
+        if (rw.ProbePartNumber != _rwPart.PK) { continue; }
+        if (rw.IsNull(dsUserData.Fluids.FluidColumn)) { return false; }
         {
           count++;
-          if (count > 1) { return true; }
         }
       }
-      return false;
+      return count > 1;
     }
     #endregion "Maintenance and Compute Functions"
 

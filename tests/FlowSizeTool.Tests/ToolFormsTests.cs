@@ -163,6 +163,10 @@ namespace FlowSizeTool.Tests
                     // Until its fluid is chosen, a row's other cells cannot be edited.
                     grid.CurrentCell = grid.Rows[1].Cells["Percentage"];
                     Assert.False(grid.BeginEdit(true));
+                    // The added row, its fluid not chosen, makes up the 100 %: OK leaves the dialog open.
+                    EditCell(grid, 0, "Percentage", c => c.Text = "0");
+                    Find<Button>(frm, "btnOK").PerformClick();
+                    Assert.Equal(DialogResult.None, frm.DialogResult);
                     EditCell(grid, 1, "Fluid", c => ((ComboBox)c).SelectedValue = "O2");
                     EditCell(grid, 0, "Percentage", c => c.Text = "0.79");
                     EditCell(grid, 1, "Percentage", c => c.Text = "0.21");
