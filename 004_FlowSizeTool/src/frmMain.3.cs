@@ -373,11 +373,11 @@ namespace FlowSizeTool
         /// Example: "0.75" becomes "¾" and "2.25" becomes "2¼".
         /// </summary>
         private string ReplaceWithNiceFractions(string txt) {
-            txt = txt.Replace("0.25", "¼");
+            txt = Regex.Replace(txt, @"(?<!\d)0\.25", "¼");
             txt = txt.Replace(".25", "¼");
-            txt = txt.Replace("0.5", "½");
+            txt = Regex.Replace(txt, @"(?<!\d)0\.5", "½");
             txt = txt.Replace(".5", "½");
-            txt = txt.Replace("0.75", "¾");
+            txt = Regex.Replace(txt, @"(?<!\d)0\.75", "¾");
             txt = txt.Replace(".75", "¾");
             return txt;
         }
