@@ -453,8 +453,8 @@ namespace FlowSizeTool
                 // Pending grid and binding edits are committed first, so text still being typed
                 // counts toward the dirty check.
                 EndEdit();
-                // The other tables count as dirty on any changed row. Part rows only count when a
-                // compared column's value differs from its original.
+                // The other tables count as dirty on any changed row. Part rows count when added or
+                // deleted, or when a compared column's value differs from its original.
                 if (dsUserData.HasChanges())
                 {
                     DataTable dt;
@@ -484,6 +484,8 @@ namespace FlowSizeTool
                             // Only rows that have both an Original and a Current version are
                             // compared. Added rows have no Original and deleted rows have no
                             // Current, so neither reaches the value checks below.
+                            if (rw.RowState == DataRowState.Added || rw.RowState == DataRowState.Deleted)
+                                return true;
                             if ((rw.HasVersion(DataRowVersion.Original)) && (rw.HasVersion(DataRowVersion.Current)))
                             {
                                 // The computation, error and warning message columns are rebuilt
