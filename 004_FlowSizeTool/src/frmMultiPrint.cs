@@ -633,6 +633,8 @@ namespace FlowSizeTool
 
                 for (int i = 0; i < lvicItems.Count; i++)
                 {
+                    if (bgWorker.CancellationPending) { e.Cancel = true; return; }
+
                     // ListView items belong to the UI thread, so each one is fetched through
                     // Invoke. The row lookups after it run on the worker thread.
                     ListViewItem lvi = GetListItem(lvicItems, i);
@@ -675,6 +677,8 @@ namespace FlowSizeTool
                 // list order becomes the page order.
                 foreach (DocData dd in ddList)
                 {
+                    if (bgWorker.CancellationPending) { e.Cancel = true; return; }
+
                     if (!bFirst)
                     {
                         // Load, not append on first document
@@ -690,6 +694,7 @@ namespace FlowSizeTool
 
                 // Update number of pages manually before printing
                 UpdateNumberOfPages();
+                if (bgWorker.CancellationPending) { e.Cancel = true; return; }
                 // A print or export failure is reported to the user here. Failures during
                 // extraction or loading reach the outer catch and are only traced.
                 try
