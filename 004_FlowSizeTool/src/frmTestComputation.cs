@@ -632,7 +632,7 @@ namespace FlowSizeTool
                                             _rwTB.OperatingTemperatureUnits,
                                             String.Format("{0:#0.00}", _compute.PipeCrossSectionalAreacm2)
                                         );
-                if (_compute.ComputeType == SupportedFluidCategory.Gas)
+                if (_compute.ComputeType == SupportedFluidCategory.Gas && !_rwTB.IsZFactorNull())
                     this.lblFluidProperties.Text += String.Format(Resources.Lbl_GasZFactor, _rwTB.ZFactor);
 
 
