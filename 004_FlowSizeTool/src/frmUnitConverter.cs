@@ -782,6 +782,8 @@ public partial class frmUnitConverter : Form
 				FlowID |= 0x06;
 				if (_PressureBarA.HasValue && _TemperatureDegC.HasValue && FlowIn.HasValue)
 					md = _dsUF.ConvertFlowFromm3perHour (0, md.Value, FlowUnitsOut, _PressureBarA.Value, _TemperatureDegC.Value, ZFactor);
+				else
+					md = null;
 				}
 			else
 				md = _dsUF.ConvertFlowFromm3perHour (0, md.Value, FlowUnitsOut, 0, 0, ZFactor);
@@ -796,6 +798,8 @@ public partial class frmUnitConverter : Form
 				FlowID |= 0x06;
 				if (_PressureBarA.HasValue && _TemperatureDegC.HasValue && FlowIn.HasValue)
 					md = _dsUF.ConvertFlowFromm3perHour (_Densitykgm3.Value, md.Value, FlowUnitsOut, _PressureBarA.Value, _TemperatureDegC.Value, ZFactor);
+				else
+					md = null;
 				}
 			else
 				md = _dsUF.ConvertFlowFromm3perHour (_Densitykgm3.Value, md.Value, FlowUnitsOut, 0, 0, ZFactor);
@@ -827,14 +831,14 @@ public partial class frmUnitConverter : Form
 	private void RecomputeFlowViaMass ()
 		{
 		double? md = null;
-		md = _dsUF.ConvertFlowTokgperHour (0, FlowIn.Value, FlowUnitsIn, _PressureBarA.Value, _TemperatureDegC.Value, ZFactor);
+		md = _dsUF.ConvertFlowTokgperHour (0, FlowIn.Value, FlowUnitsIn, _PressureBarA.GetValueOrDefault (), _TemperatureDegC.GetValueOrDefault (), ZFactor);
 		if (md == null)
 			{
 			ClearFlowDisplay ();
 			return;
 			}
 		// Output
-		md = _dsUF.ConvertFlowFromkgperHour (0, md.Value, FlowUnitsOut, _PressureBarA.Value, _TemperatureDegC.Value, ZFactor);
+		md = _dsUF.ConvertFlowFromkgperHour (0, md.Value, FlowUnitsOut, _PressureBarA.GetValueOrDefault (), _TemperatureDegC.GetValueOrDefault (), ZFactor);
 		if (md == null)
 			{
 			ClearFlowDisplay ();

@@ -106,6 +106,10 @@ namespace FlowSizeTool.Tests
                     // Mass through the operating density: 1000 Nm³/h of nitrogen is 1250 kg/h (28.014 / 22.414).
                     Assert.InRange(double.Parse(Convert(frm, "Flow", "1000", "Nm³/h", "kg/h")), 1245, 1255);
                     Assert.True(Find<LabelX>(frm, "lblFlowUsingDensityPressureAndTemperature").Visible);
+                    // Without a pressure, mass still converts to mass; a normal volume cannot be worked out, and the input is shown.
+                    Find<TextBoxX>(frm, "txtPressureIn").Text = string.Empty;
+                    Assert.Equal("1", Convert(frm, "Flow", "1000", "kg/h", "t/h"));
+                    Assert.Equal("1000", Convert(frm, "Flow", "1000", "kg/h", "Nm³/h"));
                 });
             }
         }
