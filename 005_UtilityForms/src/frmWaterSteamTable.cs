@@ -31,6 +31,7 @@ namespace UtilityForms
             // Application.Idle is a static event, so this handler runs whenever the message queue
             // empties. That keeps the OK button's state in step with the density field.
             Application.Idle += new EventHandler(Application_Idle);
+            this.Disposed += delegate { Application.Idle -= new EventHandler(Application_Idle); };
         }
 
         #region Form Events
@@ -215,6 +216,7 @@ namespace UtilityForms
                 if (!pressBarA.HasValue && !tempDegC.HasValue)
                 {
                     lblWaterSteam.Text = Properties.Resources.WaterSteam_Instruction;
+                    this.FluidDensity.Text = string.Empty;
                     lblWaterSteam.Image = null;
                     btnCopy.Visible = false;
                     return;
@@ -275,7 +277,10 @@ namespace UtilityForms
 
                 // Convert the density to the requisite precision...
                 if (!den.HasValue)
+                {
+                    this.FluidDensity.Text = string.Empty;
                     return;
+                }
 
                 // This reads the inputs again through the properties rather than using the
                 // parameters. It is reached only when a density was computed, which required both

@@ -92,6 +92,10 @@ namespace FlowSizeTool.Tests
             string html = new StreamReader((MemoryStream)Clipboard.GetData(DataFormats.Html)).ReadToEnd();
             Assert.Contains("<p><b>Pressure</b> 145.038 psi [A]</p>", html);
             Assert.Contains("<p><b>Steam</b>", html);
+
+            // With the temperature cleared, the density no longer fits the inputs and goes.
+            Calculate("145.038", "psi [A]", string.Empty, "°F", "lb/ft³");
+            Assert.Null(_form.Density);
         }
 
         [Fact]
