@@ -6,7 +6,7 @@ using CustomItems;
 namespace FlowSizeTool.Tests
 {
     /// <summary>
-    /// Reads the readable data documents of 004_FlowSizeTool/data into the program's DataSets,
+    /// Reads the readable data documents of FlowSizeTool/data into the program's DataSets,
     /// the way the program reads them from ProbeData.xml.
     /// </summary>
     internal static class TestData
@@ -18,7 +18,7 @@ namespace FlowSizeTool.Tests
                 string dir = AppDomain.CurrentDomain.BaseDirectory;
                 while (!File.Exists(Path.Combine(dir, "FlowSizeTool.sln")))
                     dir = Path.GetDirectoryName(dir);
-                return Path.Combine(dir, "004_FlowSizeTool", "data");
+                return Path.Combine(dir, "FlowSizeTool", "data");
             }
         }
 
