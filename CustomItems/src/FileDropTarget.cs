@@ -351,7 +351,7 @@ namespace CustomItems
             formatetc.dwAspect = NativeMethods.DVASPECT_CONTENT;
             // lindex picks which virtual file's contents to fetch; it must match the descriptor's
             // position.
-            formatetc.lindex = (int)index;
+            formatetc.lindex = index;
             formatetc.tymed = NativeMethods.TYMED_HGLOBAL | NativeMethods.TYMED_ISTORAGE | NativeMethods.TYMED_ISTREAM;
                 
             hr = pdata.OleGetData(formatetc, stgmedium);

@@ -301,7 +301,7 @@ namespace FlowMeter
                         _errMsg = Properties.Resources.Error_ZFactor;
                         return ComputeResults.Failed | (crComp & ComputeResults.ParametersMask);
                     }
-                    _ZFactor = (Nullable<double>)rwTB.ZFactor;
+                    _ZFactor = rwTB.ZFactor;
                     
                     // A flow is converted only when both the value and its units are present.
                     // Otherwise it is null, and its DP, pressure loss and velocity outputs are
@@ -405,7 +405,7 @@ namespace FlowMeter
                     _errMsg = Properties.Resources.Error_KFactor;
                     return ComputeResults.Failed | (crComp & ComputeResults.ParametersMask);
                 }
-                _KFactor = (Nullable<double>)rwTB.KFactor;
+                _KFactor = rwTB.KFactor;
             }
             else
             {
@@ -476,11 +476,11 @@ namespace FlowMeter
 
             // These lengths are reset to null when the row field is null.
             if (!rwTB.IsPipeSONull())
-                _flangefitlen_mm = (Nullable<double>)_dsUL.ConvertLengthTo_mm(rwTB.PipeSO, rwTB.PipeSOUnits);
+                _flangefitlen_mm = _dsUL.ConvertLengthTo_mm(rwTB.PipeSO, rwTB.PipeSOUnits);
             else
                 _flangefitlen_mm = null;
             if (!rwTB.IsPipeLVNull())
-                _isovalvelen_mm = (Nullable<double>)_dsUL.ConvertLengthTo_mm(rwTB.PipeLV, rwTB.PipeLVUnits);
+                _isovalvelen_mm = _dsUL.ConvertLengthTo_mm(rwTB.PipeLV, rwTB.PipeLVUnits);
             else
                 _isovalvelen_mm = null;
             
@@ -1148,7 +1148,7 @@ namespace FlowMeter
                 else
                 {
                     if (!rwTB.IsUnsupportedLengthNull())
-                        dblUL = (Nullable<double>)rwTB.UnsupportedLength;
+                        dblUL = rwTB.UnsupportedLength;
                 }
                 if (dblUL.HasValue)
                     dblUL = _dsUL.ConvertLengthTo_m(dblUL.Value, rwTB.LengthOutputUnits);
@@ -1537,7 +1537,7 @@ namespace FlowMeter
         {
             get
             {
-                return (Nullable<double>)_PipeCrossSectionalAreacm2;
+                return _PipeCrossSectionalAreacm2;
             }
         }
 
@@ -1545,7 +1545,7 @@ namespace FlowMeter
         {
             get
             {
-                return (Nullable<double>)_Densitykgm3;
+                return _Densitykgm3;
             }
         }
 
@@ -1614,7 +1614,7 @@ namespace FlowMeter
             if (!dblVal.HasValue)
                 return null;
             double dbl =  _dsUL.ConvertLengthFrom_m(dblVal.Value, rwTB.LengthOutputUnits);
-            return (Nullable<double>)NumberFormatParse.RoundNumeric(dbl, NumberRoundingType.eRoundFivesigFigs);
+            return NumberFormatParse.RoundNumeric(dbl, NumberRoundingType.eRoundFivesigFigs);
         }
 
         public Nullable<double> ComputeInsertedLength(ProbePart.ProbePartNumberRow rwTB)
@@ -1633,7 +1633,7 @@ namespace FlowMeter
             // For example, 0.45 m from the lookup plus a 25 mm accessory gives 0.475 m before unit
             // conversion.
             double dbl = _dsUL.ConvertLengthFrom_m(dblVal.Value + dblaccessoryadd, rwTB.LengthOutputUnits);
-            return (Nullable<double>)NumberFormatParse.RoundNumeric(dbl, NumberRoundingType.eRoundFivesigFigs);
+            return NumberFormatParse.RoundNumeric(dbl, NumberRoundingType.eRoundFivesigFigs);
         }
 
         public Nullable<double> ComputeRetractedLength(ProbePart.ProbePartNumberRow rwTB)
@@ -1648,7 +1648,7 @@ namespace FlowMeter
             if (!dblVal.HasValue)
                 return null;
             double dbl = _dsUL.ConvertLengthFrom_m(dblVal.Value + dblaccessoryadd, rwTB.LengthOutputUnits);
-            return (Nullable<double>)NumberFormatParse.RoundNumeric(dbl, NumberRoundingType.eRoundFivesigFigs);
+            return NumberFormatParse.RoundNumeric(dbl, NumberRoundingType.eRoundFivesigFigs);
 
         }
 

@@ -529,7 +529,7 @@ namespace FlowSizeTool
                 // not saved here.
                 if (bSet) rules |= (int)brule;
                 else rules &= ~((int)brule);
-                Properties.Settings.Default.OverrideBusinessRules = (int)rules;
+                Properties.Settings.Default.OverrideBusinessRules = rules;
             }
             catch
             {
