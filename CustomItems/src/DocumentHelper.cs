@@ -507,8 +507,8 @@ namespace CustomItems
             int iLCID = System.Threading.Thread.CurrentThread.CurrentCulture.LCID;
             try
             {
-                if (iLCID != 2057)
-                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(2057);
+                if (iLCID != (int)Languages.EnglishUK)
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo((int)Languages.EnglishUK);
 
                 // check for embedded functions which Compute() will not do properly
                 string expr = ReplaceAggregateInExpression(_expression, "SUM", dt, rws, dc, where);
@@ -553,7 +553,7 @@ namespace CustomItems
             }
             finally
             {
-                if (iLCID != 2057)
+                if (iLCID != (int)Languages.EnglishUK)
                     System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(iLCID);
 
                 // remove the calculated column for the next call

@@ -94,9 +94,9 @@ namespace FlowSizeTool
                 //if anything goes wrong, at least the program will still run in English language
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-GB");
-                // 2057 is the LCID of en-GB. It is saved so the setting matches the culture
+                // EnglishUK is the LCID of en-GB. It is saved so the setting matches the culture
                 // applied above.
-                Properties.Settings.Default.Language = 2057;
+                Properties.Settings.Default.Language = (int)Languages.EnglishUK;
             }
             //========================================
             //Now set the culture for localised DLLs

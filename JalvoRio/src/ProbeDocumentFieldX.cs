@@ -233,7 +233,7 @@ namespace JalvoRio
             try
             {
                 DataRow row = ds.FindByPK(PK1);
-                byte[] data = tc.GetDrawingDocumentData(dtGA, row, 2057);
+                byte[] data = tc.GetDrawingDocumentData(dtGA, row, (int)Languages.EnglishUK);
                 // With no document data the removed field is left as an empty spot and the call
                 // still counts as done.
                 if (data == null) return true;
