@@ -210,8 +210,7 @@ namespace JalvoRio
 				_ht["Data"] = value;
 				// Appends whatever dotted suffix the DottedNotationForTable handler returns for
 				// the new table; with no handler attached nothing is appended.
-				DottedNotationForTableDelegate handler = DottedNotationForTable;
-				_ht["Data"] += (handler != null) ? handler(value) : string.Empty;
+				_ht["Data"] += DottedNotationForTable?.Invoke(value);
 			}
 
 			return true;
