@@ -477,6 +477,9 @@ namespace FlowSizeTool
                     dt = dsUserData.CheckList.GetChanges();
                     if (dt != null && dt.Rows.Count > 0)
                         return true;
+                    dt = dsUserData.ProbePartNumber.GetChanges(DataRowState.Added | DataRowState.Deleted);
+                    if (dt != null && dt.Rows.Count > 0)
+                        return true;
 
                     foreach (ProbePartNumberRow rw in dsUserData.ProbePartNumber)
                         foreach (DataColumn col in dsUserData.ProbePartNumber.Columns)
@@ -484,8 +487,6 @@ namespace FlowSizeTool
                             // Only rows that have both an Original and a Current version are
                             // compared. Added rows have no Original and deleted rows have no
                             // Current, so neither reaches the value checks below.
-                            if (rw.RowState == DataRowState.Added || rw.RowState == DataRowState.Deleted)
-                                return true;
                             if ((rw.HasVersion(DataRowVersion.Original)) && (rw.HasVersion(DataRowVersion.Current)))
                             {
                                 // The computation, error and warning message columns are rebuilt
