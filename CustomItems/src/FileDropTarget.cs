@@ -76,13 +76,13 @@ namespace CustomItems
             if (NativeMethods.Succeeded(result))
             {
                 // An index of 0xFFFFFFFF asks DragQueryFile for the file count rather than a name.
-                uint count = NativeMethods.DragQueryFile((uint)(int)medium.unionmember, 0xFFFFFFFF, null, 0);
+                uint count = NativeMethods.DragQueryFile(medium.unionmember, 0xFFFFFFFF, null, 0);
                 strings = new string[count];
 
                 for (uint i = 0; i < count; i++)
                 {
                     StringBuilder sb = new StringBuilder(256);
-                    NativeMethods.DragQueryFile((uint)(int)medium.unionmember, i, sb, sb.Capacity + 1);
+                    NativeMethods.DragQueryFile(medium.unionmember, i, sb, sb.Capacity + 1);
                     strings[i] = sb.ToString();
                 }
             }
@@ -379,8 +379,11 @@ namespace CustomItems
                                                     typeof(NativeMethods.IStorage)));
                         break;
 
-                    // HGLOBAL contents are accepted but not forwarded to any event.
+                    // HGLOBAL contents are handed on as a stream over the same memory.
                     case NativeMethods.TYMED_HGLOBAL: 
+                        SaveStreamToStream(
+                            filename, 
+                            NativeMethods.CreateStreamOnHGlobal(stgmedium.unionmember, false));
                         break;
                 }
             }

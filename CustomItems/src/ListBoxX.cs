@@ -1256,6 +1256,10 @@ namespace CustomItems
                         if (_textBox != null)
                             _textBox.Text = string.Empty;
 
+                        if (_dt != null)
+                            foreach (DataRow dr in _dt.Rows)
+                                DeselectItem(dr);
+
                         return;
                     }
 
@@ -1300,6 +1304,16 @@ namespace CustomItems
 
         private void SetMultipleSelectedValues(System.Collections.Generic.List<object> value)
         {
+            // The buttons of the values held so far are unchecked; SetSelectionAndFocus checks the
+            // new ones.
+            if (_bMultiselect)
+                foreach (object obj in _MultipleSelectedValues)
+                {
+                    ButtonItemX item = FindItem(obj);
+                    if (item != null)
+                        DeselectItem((DataRow)item.Tag);
+                }
+
             // The existing list instance is kept and refilled, so references obtained from the
             // getter stay current.
             _MultipleSelectedValues.Clear();

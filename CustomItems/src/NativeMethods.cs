@@ -194,9 +194,12 @@ namespace CustomItems
         public static extern bool GlobalUnlock(HandleRef hMem);
 
         [DllImport("shell32.dll", CharSet = CharSet.Unicode)]
-        public static extern uint DragQueryFile(uint hDrop, uint iFile, StringBuilder lpszFile, int cch);
+        public static extern uint DragQueryFile(IntPtr hDrop, uint iFile, StringBuilder lpszFile, int cch);
 
         [DllImport("ole32.dll", ExactSpelling = true)]
         public static extern void ReleaseStgMedium(STGMEDIUM pmedium);
+
+        [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = false)]
+        public static extern IStream CreateStreamOnHGlobal(IntPtr hGlobal, [MarshalAs(UnmanagedType.Bool)] bool fDeleteOnRelease);
     }
 }

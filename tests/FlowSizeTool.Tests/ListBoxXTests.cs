@@ -75,6 +75,21 @@ namespace FlowSizeTool.Tests
             _list.SelectedValue = 3;
             Assert.Equal(2, _changes);
             Assert.Equal(new[] { false, false, true }, Buttons().Select(b => b.Checked));
+
+            _list.SelectedValue = null;
+            Assert.Equal(3, _changes);
+            Assert.Equal(new[] { false, false, false }, Buttons().Select(b => b.Checked));
+        }
+
+        [Fact]
+        public void SettingMultipleSelectedValuesChecksJustThoseItems()
+        {
+            _list.MultipleSelection = true;
+            _list.MultipleSelectedValues = new System.Collections.Generic.List<object> { 1, 3 };
+            Assert.Equal(new[] { true, false, true }, Buttons().Select(b => b.Checked));
+
+            _list.MultipleSelectedValues = new System.Collections.Generic.List<object> { 3 };
+            Assert.Equal(new[] { false, false, true }, Buttons().Select(b => b.Checked));
         }
 
         [Fact]
